@@ -1,0 +1,165 @@
+using UnityEngine;
+using System.Collections;
+
+public partial class checklines3reels_lvl07 : MonoBehaviour {
+
+internal sealed partial class uk : Boo.Lang.GenericGenerator<WaitForSeconds> {
+
+internal sealed partial class ul : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+
+/// <summary>
+/// Each Yield(n, ...) resumes here at case n; state 7 repeats one animation step every 0.03 s.
+/// </summary>
+public override bool MoveNext() {
+switch (_state) {
+case 1:
+return false;
+case 2:
+jff.checknextline();
+break;
+case 3:
+jff.StartCoroutine_Auto(jff.checkline01rtl());
+break;
+case 4:
+jff.checknextline();
+break;
+case 5:
+jff.checksymb0l1();
+// With lineside 2, the right-to-left symbol check follows 0.1 s later.
+if (jff.initscript.lineside==2)
+{
+return Yield(6, new WaitForSeconds(0.1f));
+}
+break;
+case 6:
+jff.checksymb0l1rtl();
+break;
+case 7:
+return this.nextstep();
+default:
+// show only the current win line
+if (jff.currentline >= 1 && jff.currentline <= 15)
+{
+GameObject[] lines = this.winlines();
+for (int k = 0; k < lines.Length; k++)
+{
+// Array index k holds line k+1.
+setlinealpha(lines[k], k + 1 == jff.currentline ? 1 : 0);
+}
+}
+jff.aniline=1;
+this.ilf=jff.initscript.uvAnimationTileX;
+this.ilg=jff.initscript.uvAnimationTileY;
+this.ilh=0;
+this.ili=jff.initscript.posx;
+this.ilj=jff.initscript.posy;
+this.ilk=new Vector2(this.ili, this.ilj);
+// One frame of the sheet, e.g. 4×2 tiles gives scale (0.25, 0.5).
+this.ill=new Vector2(1f / this.ilf, 1f / this.ilg);
+this.ilm=jff.initscript.movex;
+this.iln=jff.initscript.movey;
+jff.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
+jff.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+return this.nextstep();
+}
+return Yield(7, new WaitForSeconds(0.03f));
+}
+
+private bool nextstep() {
+// After the last frame, state 1 is set so the next resume ends the coroutine.
+if (this.ilh >= jff.initscript.stepsfinal) {
+YieldDefault(1);
+return false;
+}
+// While help is open, neither the offset nor the step count advances, so the animation pauses but
+// still polls every 0.03 s.
+if (init.helpaktiv == 0) {
+this.ili += this.ilm;
+// Past maxmovex the sheet wraps: column back to 0, row lowered by posyminus.
+if (this.ili > jff.initscript.maxmovex)
+{
+this.ili=0;
+this.ilj-=jff.initscript.posyminus;
+}
+// Move the material's texture offset
+this.ilk = new Vector2(this.ili, this.ilj);
+jff.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
+
+// Recalculate and assign the correct scale
+jff.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+
+// Move forward a step
+this.ilh++;
+
+// Check if the last animation frame is reached
+if (this.ilh == jff.initscript.stepsfinal) {
+jff.aniline = 0;
+jff.l1p3.renderer.material = jff.linetransMat;
+jff.l1p2.renderer.material = jff.linetransMat;
+jff.l1p1.renderer.material = jff.linetransMat;
+if (jff.initscript.linecheck == 1) {
+if (init.paysides==1)
+{
+if (init.nrwlines>jff.currentline)
+{
+return Yield(2, new WaitForSeconds(0.1f));
+}
+this.showalllines();
+}
+else if (jff.initscript.lineside==1)
+{
+return Yield(3, new WaitForSeconds(0.1f));
+}
+else if (init.nrwlines>jff.currentline)
+{
+return Yield(4, new WaitForSeconds(0.1f));
+}
+else
+{
+this.showalllines();
+}
+}
+else
+{
+if (jff.initscript.lineside==1)
+{
+return Yield(5, new WaitForSeconds(0.1f));
+}
+if (jff.initscript.lineside==2)
+{
+return Yield(6, new WaitForSeconds(0.1f));
+}
+}
+}
+}
+return Yield(7, new WaitForSeconds(0.03f));
+}
+
+private void showalllines() {
+jff.l1p3.renderer.material = jff.linetransMat;
+jff.l1p2.renderer.material = jff.linetransMat;
+jff.l1p1.renderer.material = jff.linetransMat;
+GameObject[] lines = this.winlines();
+for (int k = 0; k < lines.Length; k++)
+{
+setlinealpha(lines[k], 1);
+}
+jff.StartCoroutine_Auto(jff.scatter.checkscatter());
+}
+
+private GameObject[] winlines() {
+return new GameObject[] {
+jff.wl_line1, jff.wl_line2, jff.wl_line3, jff.wl_line4, jff.wl_line5,
+jff.wl_line6, jff.wl_line7, jff.wl_line8, jff.wl_line9, jff.wl_line10,
+jff.wl_line11, jff.wl_line12, jff.wl_line13, jff.wl_line14, jff.wl_line15
+};
+}
+
+private static void setlinealpha(GameObject line, float alpha) {
+Color color = line.renderer.material.color;
+color.a = alpha;
+line.renderer.material.color = color;
+}
+}
+}
+}

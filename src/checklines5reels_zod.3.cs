@@ -1,0 +1,323 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+// ReSharper disable RedundantUsingDirective
+// ReSharper disable UseObjectOrCollectionInitializer
+// ReSharper disable CheckNamespace
+// ReSharper disable BuiltInTypeReferenceStyle
+// ReSharper disable FunctionRecursiveOnAllPaths
+// ReSharper disable RedundantNameQualifier
+// ReSharper disable RedundantIfElseBlock
+// ReSharper disable RedundantCast
+// ReSharper disable RedundantAssignment
+// ReSharper disable ArrangeThisQualifier
+// ReSharper disable ConvertIfStatementToReturnStatement
+// ReSharper disable RedundantBooleanExpression
+// ReSharper disable RedundantExplicitArrayCreation
+// ReSharper disable PossibleNullReferenceException
+// ReSharper disable ConvertToConstant.Local
+
+public partial class checklines5reels_zod : MonoBehaviour
+{
+	/// <summary>
+	/// Generator object; each GetEnumerator call builds a new md, so every enumeration starts at
+	/// the default state.
+	/// </summary>
+	[Serializable]
+	internal sealed class mc : GenericGenerator<WaitForSeconds>
+	{
+		internal checklines5reels_zod owner;
+
+		public mc(checklines5reels_zod self_)
+		{
+			owner = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new md(owner);
+		}
+
+		[Serializable]
+		internal sealed class md : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal checklines5reels_zod owner;
+
+			public md(checklines5reels_zod self_)
+			{
+				owner = self_;
+			}
+
+			/// <summary>
+			/// Resumes by _state: default runs first, 2 after the wait, 1 once finished; every path
+			/// ends the enumeration with false.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					default:
+					{
+						// The light is set to its normal material first, so after the last pass it
+						// stays normal.
+						owner.winlight.renderer.material = owner.wl_normMat;
+						// Yield stores state 2 and hands Unity a 0.2 second wait; with three
+						// passes the light returns to normal after about 0.6 seconds.
+						bool a = Yield(2, new WaitForSeconds(0.2f));
+						return a;
+					}
+					case 2:
+						{
+							// The increment happens before the check, so a blinkline of 0 gives
+							// three passes in all (1, 2, then 3 stops).
+							owner.blinkline++;
+							// blinkline is never reset here, so a fresh blink series relies on
+							// something else clearing it; once it reaches 3 no further step
+							// starts.
+							if (owner.blinkline < 3)
+							owner.StartCoroutine_Auto(owner.blinkwl01p2());
+							// Moves to state 1 so any later MoveNext falls to the break and
+							// returns false.
+							YieldDefault(1);
+							return false;
+						}
+					case 1:
+						break;
+				}
+				return false;
+			}
+		}
+	}
+	[Serializable]
+	internal sealed class mg : GenericGenerator<WaitForSeconds>
+	{
+		internal checklines5reels_zod owner;
+
+		public mg(checklines5reels_zod self_)
+		{
+			owner = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new mh(owner);
+		}
+
+		[Serializable]
+		internal sealed class mh : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal checklines5reels_zod owner;
+
+			public mh(checklines5reels_zod self_)
+			{
+				owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					default:
+					{
+						// Waits 0.1 seconds before the left-to-right line check is started again.
+						bool a = Yield(2, new WaitForSeconds(0.1f));
+						return a;
+					}
+					case 2:
+						{
+							// The next check runs as a new coroutine on the owner, so this
+							// enumerator finishes without waiting for it.
+							owner.StartCoroutine_Auto(owner.pause_line01());
+							YieldDefault(1);
+							return false;
+						}
+					case 1:
+						break;
+				}
+				return false;
+			}
+		}
+	}
+	[Serializable]
+	internal sealed class mi : GenericGenerator<WaitForSeconds>
+	{
+		internal checklines5reels_zod owner;
+
+		public mi(checklines5reels_zod self_)
+		{
+			owner = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new mj(owner);
+		}
+
+		[Serializable]
+		internal sealed class mj : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal checklines5reels_zod owner;
+
+			public mj(checklines5reels_zod self_)
+			{
+				owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					default:
+					{
+						// Same 0.1 second pause as the left-to-right version, for the
+						// right-to-left check.
+						bool a = Yield(2, new WaitForSeconds(0.1f));
+						return a;
+					}
+					case 2:
+						{
+							// Starts pause_line01rtl as its own coroutine; this enumerator then
+							// ends.
+							owner.StartCoroutine_Auto(owner.pause_line01rtl());
+							YieldDefault(1);
+							return false;
+						}
+					case 1:
+						break;
+				}
+				return false;
+			}
+		}
+	}
+	[Serializable]
+	internal sealed partial class mk : GenericGenerator<WaitForSeconds>
+	{
+		internal checklines5reels_zod hha;
+
+		public mk(checklines5reels_zod self_)
+		{
+			hha = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new ml(hha);
+		}
+
+		[Serializable]
+		internal sealed partial class ml : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal int hhb;
+
+			internal UnityEngine.Color hhc;
+
+			internal int hhd;
+
+			internal UnityEngine.Color hhe;
+
+			internal int hhf;
+
+			internal UnityEngine.Color hhg;
+
+			internal int hhh;
+
+			internal UnityEngine.Color hhi;
+
+			internal int hhj;
+
+			internal UnityEngine.Color hhk;
+
+			internal int hhl;
+
+			internal UnityEngine.Color hhm;
+
+			internal int hhn;
+
+			internal UnityEngine.Color hho;
+
+			internal int hhp;
+
+			internal UnityEngine.Color hhq;
+
+			internal int hhr;
+
+			internal UnityEngine.Color hhs;
+
+			internal int hht;
+
+			internal UnityEngine.Color hhu;
+
+			internal int hhv;
+
+			internal UnityEngine.Color hhw;
+
+			internal int hhx;
+
+			internal UnityEngine.Color hhy;
+
+			internal int hhz;
+
+			internal UnityEngine.Color hia;
+
+			internal int hib;
+
+			internal UnityEngine.Color hic;
+
+			internal int hid;
+
+			internal UnityEngine.Color hie;
+
+			internal int hif;
+
+			internal UnityEngine.Color hig;
+
+			internal int hih;
+
+			internal UnityEngine.Color hii;
+
+			internal int hij;
+
+			internal UnityEngine.Color hik;
+
+			internal int hil;
+
+			internal UnityEngine.Color him;
+
+			internal int hin;
+
+			internal UnityEngine.Color hio;
+
+			internal int hip;
+
+			internal UnityEngine.Color hiq;
+
+			internal int hir;
+
+			internal UnityEngine.Color his;
+
+			internal int hit;
+
+			internal UnityEngine.Color hiu;
+
+			internal int hiv;
+
+			internal UnityEngine.Color hiw;
+
+			internal int hix;
+
+			internal UnityEngine.Color hiy;
+
+			internal checklines5reels_zod hiz;
+
+			/// <summary>
+			/// Only the owner is set here; all int and Color fields start at their default values.
+			/// </summary>
+			public ml(checklines5reels_zod self_)
+			{
+				hiz = self_;
+			}
+		}
+	}
+}
