@@ -10,7 +10,7 @@ public partial class checklines3reels : MonoBehaviour
 	/// wilds followed by the symbol on reel 3. A line never gets paid twice, since at most one of
 	/// the four conditions can be true for a given reel 1 and reel 2 pair.
 	/// </summary>
-	public override IEnumerator checkline01 (){
+	public virtual IEnumerator checkline01 (){
 	// Marks this pass as the left-to-right one, so other code can tell which direction produced
 	// the win.
 	sidepay=1;

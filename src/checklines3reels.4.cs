@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
 public partial class checklines3reels : MonoBehaviour
 {
 	/// <summary>

@@ -9,7 +9,7 @@ public partial class checklines3reels_lvl07 : MonoBehaviour {
     /// three-reel block needs wilds in both. Three wilds (0, 0, 0) match no block, so that roll
     /// pays nothing on this line.
     /// </summary>
-    System.Collections.IEnumerator checkline1rtl(){
+    System.Collections.IEnumerator checkline01(){
       // Marks this pass as the first pay side. The same value is copied to initscript.lineside so
       // other scripts read the same side.
       sidepay = 1;

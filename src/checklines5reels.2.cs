@@ -302,7 +302,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	
 	public virtual System.Collections.IEnumerator checkline01()
 	{
-		return new checklines5reels.al(this).GetEnumerator();
+		return new checklines5reels.Checkline01rtlGenerator(this).GetEnumerator();
 	}
 	
 	/// <summary>
@@ -437,7 +437,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	
 	public virtual System.Collections.IEnumerator checkline01rtl()
 	{
-		return new checklines5reels.an(this).GetEnumerator();
+		return checkline01rtlrun();
 	}
 	
 	[System.Serializable]

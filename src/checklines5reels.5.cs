@@ -9,7 +9,7 @@ public partial class checklines5reels : MonoBehaviour
     /// 1 to 8, because every block accepts 0 beside its own value. All scoring happens in the first
     /// frame, before any yield.
     /// </summary>
-    IEnumerator Start()
+    IEnumerator checkline01rtlrun()
     {
         // Set on every run, before the help check and before any yield, so it holds 2 on both
         // paths.

@@ -265,7 +265,7 @@ public partial class checklines5reels_zod : MonoBehaviour
         if (init.newwin > 0) winpres();
     }
 
-    public virtual IEnumerator checkline01()
+    public virtual IEnumerator checkline01gen()
     {
         return new mk(this).GetEnumerator();
     }

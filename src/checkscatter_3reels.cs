@@ -581,7 +581,7 @@ IEnumerator Aniw3p3 ()
 		/// the base-game end of spin, or the next free game. falseval is true, so
 		/// basescreen==falseval tests for the base game.
 		/// </summary>
-		IEnumerator checkscatter () {
+		public IEnumerator checkscatter () {
 		bool falseval=true;
 		contrscr.audio.volume=this.audio.volume*3;
 		

@@ -10,7 +10,7 @@ public partial class feature1 : MonoBehaviour {
        /// enabled and featurerun is true. Each coin is resolved at most once, guarded by its
        /// coinNpicked flag.
        /// </summary>
-       public override IEnumerator pickcoins(){   //picking coins
+       public virtual IEnumerator pickcoins(){   //picking coins
 	// Both loop conditions are compared against true. The loop ends as soon as the camera is
 	// disabled or featurerun becomes false.
 	var run = true;

@@ -451,7 +451,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			this.initscript.level = 1;
 			PlayerPrefs.SetInt("level", this.initscript.level);
 		}
-		this.levelodo.value = (float)this.initscript.level;
+		this.levelodo.value = this.initscript.level;
 		this.levelodo.inkrement_odometer();
 		bool flag23 = PlayerPrefs.HasKey("nextlevel");
 		bool flag24 = flag23;
@@ -546,7 +546,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			base.audio.Play();
 			base.StartCoroutine_Auto(this.musiccome());
 			base.StartCoroutine_Auto(this.transscript.transgo());
-			this.levelodo.value = (float)this.initscript.level;
+			this.levelodo.value = this.initscript.level;
 			this.levelodo.inkrement_odometer();
 			PlayerPrefs.Save();
 		}
@@ -563,7 +563,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			this.inkrement_hs();
 			base.audio.clip = this.gameoversnd;
 			base.audio.Play();
-			this.levelodo.value = (float)this.initscript.level;
+			this.levelodo.value = this.initscript.level;
 			this.levelodo.inkrement_odometer();
 			base.StartCoroutine_Auto(this.musiccome());
 			base.StartCoroutine_Auto(this.basegamebuttons());

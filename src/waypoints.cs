@@ -36,7 +36,7 @@ public class waypoints : MonoBehaviour
 
 		{
 			
-			myval = Random.Range (1,10); // random ranger reward (1-9)
+			myval = UnityEngine.Random.Range (1,10); // random ranger reward (1-9)
 			itmytext.text = myval.ToString(); // target obj text
 			itmytext.renderer.enabled = true; // enable text visual
 			picked = false;

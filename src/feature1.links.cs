@@ -1,0 +1,20 @@
+// Joins the pieces of feature1: the pick generator (.9) runs the coin-picking loop pickcoins (.3).
+using System.Collections;
+using UnityEngine;
+
+public partial class feature1
+{
+	internal sealed partial class PickGenerator
+	{
+		internal sealed partial class PickEnumerator
+		{
+			IEnumerator body;
+
+			public override bool MoveNext()
+			{
+				if (body == null) body = owner.pickcoins();
+				return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
+			}
+		}
+	}
+}
