@@ -51,7 +51,9 @@ public sealed class Host
         return true;
     }
 
-    static GameObject Obj(string name) { return GameObject.Find(name) ?? new GameObject(name); }
+    // The scene's own object of that name (the newest), made on first use.
+    static GameObject Find(string name) { return Player.Objects.FindLast(o => o.name == name); }
+    static GameObject Obj(string name) { return Find(name) ?? new GameObject(name); }
 
     /// <summary>Fills the reference fields a scene file would have set: scripts, scene objects,
     /// placeholder assets; a string left null is empty, as Unity's serializer gives it.</summary>
@@ -59,13 +61,13 @@ public sealed class Host
     {
         foreach (var f in b.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
-            if (f.IsNotSerialized || f.IsInitOnly || f.GetValue(b) != null) continue;
+            if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly || f.GetValue(b) != null) continue;
             var t = f.FieldType;
             object v = null;
             if (t == typeof(string)) v = "";
             else if (typeof(MonoBehaviour).IsAssignableFrom(t))
             {
-                var named = GameObject.Find(f.Name);
+                var named = Find(f.Name);
                 v = (named == null ? null : named.GetComponent(t)) ?? Behaviours().FirstOrDefault(t.IsInstanceOfType);
             }
             else if (t == typeof(GameObject)) v = Obj(f.Name);
@@ -161,7 +163,7 @@ public sealed class Host
                     foreach (var o in Player.Objects.ToArray())
                     {
                         var text = o.GetComponent<TextMesh>();
-                        if (text != null && o.renderer.enabled && text.text != "") Player.Print(o.name + ": " + text.text);
+                        if (text != null && o.renderer.enabled && text.text != "") Player.Print(o.name + ": " + text.text.Replace("\n", "\\n"));
                     }
                 break;
             case "quit":

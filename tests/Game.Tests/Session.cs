@@ -5,17 +5,19 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>A run of the game through the host, as the player starts it, with its own PlayerPrefs
-/// file; Screen is what the game printed.</summary>
+/// <summary>A run of the game through the host, as the player starts it, with a PlayerPrefs file
+/// (a new one unless given); Screen is what the game printed.</summary>
 public sealed class Session : IDisposable
 {
     public readonly List<string> Screen = new List<string>();
-    public readonly string Prefs = Path.GetTempFileName();
+    public readonly string Prefs;
     public readonly Host Host;
+    readonly bool ownPrefs;
 
-    public Session(string scene = null, params string[] prefs)
+    public Session(string prefs = null, string scene = null)
     {
-        File.WriteAllLines(Prefs, prefs);
+        ownPrefs = prefs == null;
+        Prefs = prefs ?? Path.GetTempFileName();
         Host = new Host(Prefs, Screen.Add);
         Host.Load(scene ?? Scenes.Names[0]);
         Host.Frame();
@@ -32,6 +34,6 @@ public sealed class Session : IDisposable
     public void Dispose()
     {
         Host.Quit();
-        File.Delete(Prefs);
+        if (ownPrefs) File.Delete(Prefs);
     }
 }
