@@ -11,7 +11,6 @@ namespace UnityEngine
         public string name;
         internal bool destroyed;
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { Player.Destroy(obj, t); }
         public static void DontDestroyOnLoad(Object obj) { Player.KeepOnLoad(obj); }
     }
@@ -87,11 +86,8 @@ namespace UnityEngine
         public Vector3 position;
         public Vector3 localScale = new Vector3(1, 1, 1);
         public Vector3 eulerAngles;
-        public Vector3 localPosition { get { return position; } set { position = value; } }
         public void Translate(float x, float y, float z) { position += new Vector3(x, y, z); }
-        public void Translate(Vector3 v) { position += v; }
         public void Rotate(float x, float y, float z) { eulerAngles += new Vector3(x, y, z); }
-        public void Rotate(Vector3 v) { eulerAngles += v; }
     }
 
     public class Renderer : Component
@@ -168,7 +164,6 @@ namespace UnityEngine
     }
 
     public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class AudioClip : Object { }
     public class GUISkin : Object { }
     public class AssetBundle : Object { public byte[] bytes; }

@@ -178,7 +178,7 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return Player.Pointer == null ? new Vector3() : Player.Pointer.transform.position; } }
         public static bool GetMouseButtonDown(int button) { return button == 0 && Player.ButtonDown; }
         public static int touchCount { get { return Player.ButtonDown ? 1 : 0; } }
-        public static Touch GetTouch(int index) { return new Touch { position = mousePosition, phase = TouchPhase.Began }; }
+        public static Touch GetTouch(int index) { return new Touch { position = new Vector2(mousePosition.x, mousePosition.y), phase = TouchPhase.Began }; }
         public static Touch[] touches { get { return Player.ButtonDown ? new[] { GetTouch(0) } : new Touch[0]; } }
     }
 
