@@ -86,7 +86,6 @@ namespace UnityEngine
         internal static void Destroy(Object obj, float delay)
         {
             doomed.Add(new KeyValuePair<Object, float>(obj, Time + delay));
-            EndFrame(false);
         }
 
         static void Kill(Object obj)
@@ -99,12 +98,13 @@ namespace UnityEngine
             foreach (var c in go.Components) c.destroyed = true;
         }
 
-        /// <summary>Carries out the destroys that are due; at the end of a frame, also releases the button.</summary>
-        public static void EndFrame(bool frameOver = true)
+        /// <summary>At the end of a frame: carries out the destroys that are due and releases the button.</summary>
+        public static void EndFrame()
         {
             foreach (var d in doomed.ToArray())
-                if (d.Value <= Time && (frameOver || d.Value < Time)) { doomed.Remove(d); Kill(d.Key); }
-            if (frameOver) { ButtonDown = false; fieldsDrawn = 0; }
+                if (d.Value <= Time) { doomed.Remove(d); Kill(d.Key); }
+            ButtonDown = false;
+            fieldsDrawn = 0;
         }
 
         internal static void KeepOnLoad(Object obj)
