@@ -194,7 +194,6 @@ namespace GameServerStub
                 Console.WriteLine("Game server stand-in on http://127.0.0.1:" + server.Port + "/");
                 var stop = new ManualResetEvent(false);
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-                new Thread(() => { while (Console.In.ReadLine() != null) { } stop.Set(); }) { IsBackground = true }.Start();
                 stop.WaitOne();
             }
         }
