@@ -122,7 +122,25 @@ public static class Scenes
             // The crab's bonus: one waypoint for each of the 49 spots, each with its own reward text.
             if (theme == 8)
                 for (int n = 1; n <= 49; n++)
-                    s.Add<waypoints>("waypoint" + n, x => { x.mynr = n; x.itmytext = new GameObject("itmytext" + n).AddComponent<TextMesh>(); });
+                    s.Add<waypoints>("waypoint" + n, x => { x.mynr = n; x.itmytext = new GameObject("itmytext" + n).AddComponent<TextMesh>(); x.itmytext.transform.position = Spot(n); });
         }
+    }
+
+    // Where the crab stands on spot n (feature8.initfeature8 / setmovetonext): spot 0 is its start,
+    // each move is 25 steps of 2 units; spots 1-48 ring it, each ring counted anticlockwise from its
+    // top-right corner. 49 has no spot: it stays at the origin.
+    static Vector3 Spot(int n)
+    {
+        int r = 1;
+        while (n > 4 * r * (r + 1)) r++;
+        if (r > 3) return new Vector3();
+        int x = r, y = r;
+        for (int i = 0; i < n - 4 * r * (r - 1) - 1; i++)
+        {
+            int side = i / (2 * r);
+            x += side == 0 ? -1 : side == 2 ? 1 : 0;
+            y += side == 1 ? -1 : side == 3 ? 1 : 0;
+        }
+        return new Vector3(-935.1545f + 50 * x, -318.2037f + 50 * y, 340);
     }
 }
