@@ -7,5 +7,5 @@ public class SmartIAP
     static readonly SmartIAP instance = new SmartIAP();
     public readonly List<string> Requests = new List<string>();
     public static SmartIAP Instance() { return instance; }
-    public void Purchase(string productId) { Requests.Add(productId); }
+    public void Purchase(string productId) { Requests.Add(productId); UnityEngine.Player.Print("SmartIAP purchase " + productId + ": not paid"); }
 }
