@@ -97,6 +97,8 @@ public static class Scenes
             x.currentscene = theme;
             x.reels = threeReels ? 3 : 5;
             x.maxnrwlines = threeReels ? 15 : 25;
+            // A win's symbol animation: once through the 4 by 4 sprite sheet after its first tile.
+            x.stepsfinal = x.uvAnimationTileX * x.uvAnimationTileY - 1;
         });
         s.Add<odometer>("creditodo");
         s.Add<odometer>("levelodo");

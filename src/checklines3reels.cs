@@ -150,6 +150,7 @@ public partial class checklines3reels : MonoBehaviour {
 		initscript.Guinewwin.text = init.lastwin.ToString();
 		// Reset so a later winpres call cannot credit this amount a second time.
 		init.newwin = 0;
+		StartCoroutine(lineanimation());
 	}
 	
 	/// <summary>

@@ -247,6 +247,7 @@ public partial class checklines5reels : MonoBehaviour {
 	initscript.Guinewwin.text = init.lastwin.ToString ();
 		// Resetting newwin lets the next line check start from zero.
 		init.newwin = 0;
+		StartCoroutine_Auto(lineanimation());
 	}
 
 	/// <summary>
