@@ -218,6 +218,7 @@ public partial class checklines5reels_zod : MonoBehaviour {
 	// Reset so the next line starts from zero; without it the next winpres would scale and add
 	// this win again.
 	init.newwin = 0;
+	StartCoroutine(lineanimation());
 	}
 
 	
