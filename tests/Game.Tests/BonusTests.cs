@@ -12,10 +12,7 @@ public class BonusTests
     // middle, bottom, reel 2 ...) and spins.
     static Session Spin(string level, string symbols)
     {
-        var prefs = Path.GetTempFileName();
-        File.WriteAllText(prefs, "language=1\ncredit=1000\n");
-        var game = new Session(prefs, level);
-        game.Type("wait 1");
+        var game = Start(level);
         var init = Host.Script<init>();
         init.capture = true;
         var s = symbols.Split(' ').Select(int.Parse).ToArray();
@@ -24,15 +21,58 @@ public class BonusTests
         return game;
     }
 
+    static Session Start(string level)
+    {
+        var prefs = Path.GetTempFileName();
+        File.WriteAllText(prefs, "language=1\ncredit=1000\n");
+        var game = new Session(prefs, level);
+        game.Type("wait 1");
+        return game;
+    }
+
+    // The 5-reel themes: the state ap.checkscatter leaves when SCATTERS start the round, and the
+    // transition it starts (a spin does not reach it yet there).
+    static Session Scatters(string level, int scatters)
+    {
+        var game = Start(level);
+        var init = Host.Script<init>();
+        init.basescreen = false;
+        init.gamerun = 0;
+        init.buffer = 0;
+        global::init.newwin = 0;
+        global::init.freegames = scatters;
+        var trans = Host.Script<transition>();
+        trans.StartCoroutine(trans.base_to_feature1());
+        game.Type("wait 3");
+        return game;
+    }
+
     // The free games: the player starts the first, the rest follow by themselves; then the base game.
     static void FreeGamesBackToBase(Session game)
     {
         int credit = global::init.credit;
         game.Type("wait 6", "click buttspin");
-        for (int i = 0; i < 300 && !Host.Script<init>().basescreen; i++) game.Type("wait 1");
+        for (int i = 0; i < 1500 && !Host.Script<init>().basescreen; i++) game.Type("wait 0.2");
         Assert.Equal("You win " + (global::init.credit - credit) + " Credits\nat Freegame!!!", Text(game, "infotrans"));
         game.Type("wait 4");
         Assert.Contains("GuiGamesleft: SPIN", game.Type("show"));
+    }
+
+    // The round hands over to the free games: the player's spin starts the first, showing the games won.
+    static void FreeGames(Session game, int won)
+    {
+        game.Type("wait 6", "click buttspin", "wait 0.1");
+        Assert.Equal(won.ToString(), Text(game, "GuiGamesleft"));
+    }
+
+    // Picks the items (itemobjNN) of a round, each hiding the value given after it (itemvalNN).
+    static void Pick(Session game, MonoBehaviour round, params int[] itemValue)
+    {
+        for (int i = 0; i < itemValue.Length; i += 2)
+        {
+            round.GetType().GetField("itemval" + itemValue[i].ToString("00")).SetValue(round, itemValue[i + 1]);
+            game.Type("click itemobj" + itemValue[i].ToString("00"), "wait 1");
+        }
     }
 
     static string Text(Session game, string name)
@@ -53,6 +93,94 @@ public class BonusTests
             Assert.Equal("You win  5  freegame(s)!", Text(game, "Guiinfo"));
             game.Type("click fgpick3", "wait 1", "click fgpick4", "wait 1.5");
             Assert.Equal("You win 7\n freegame(s)!", Text(game, "Guiinfo"));
+            FreeGamesBackToBase(game);
+        }
+    }
+
+    [Fact]
+    public void Feature2ScrollsAddTheirValuesOnePickPerScatter()
+    {
+        using (var game = Scatters("lvl02", 4))
+        {
+            Pick(game, Host.Script<feature2>(), 1, 4, 5, 7, 7, 2, 9, 9);
+            Assert.Equal("22", Text(game, "Guifreegames"));
+            Assert.Equal("0", Text(game, "Guipicksleft"));
+            FreeGames(game, 22);
+        }
+    }
+
+    [Fact]
+    public void Feature4PotsPickedPayTheRestAreRevealed()
+    {
+        using (var game = Scatters("lvl04", 3))
+        {
+            Pick(game, Host.Script<feature4>(), 1, 4, 3, 7, 5, 2);
+            Assert.Equal("13", Text(game, "Guifreegames"));
+            Assert.Contains("matgrey", game.Type("show itemobj02val").Single());
+            FreeGames(game, 13);
+        }
+    }
+
+    [Fact]
+    public void Feature5ScarabsPickedAddTheirValues()
+    {
+        using (var game = Scatters("lvl05", 3))
+        {
+            Pick(game, Host.Script<feature5>(), 2, 4, 4, 7, 6, 2);
+            Assert.Equal("Picks left: 0", Text(game, "Guipicksleft"));
+            game.Type("wait 2.5");
+            Assert.Equal("You win 13 Freegames!", Text(game, "Guifreegames"));
+            FreeGames(game, 13);
+        }
+    }
+
+    [Fact]
+    public void Feature6TheLightStoppedOnPaysItsField()
+    {
+        using (var game = Scatters("lvl06", 3))
+        {
+            var f = Host.Script<feature6>();
+            Assert.Equal("Remaining tries: 3", Text(game, "textspininfo"));
+            int won = 0;
+            for (int t = 0; t < 3; t++)
+            {
+                game.Type("click startbutton", "wait " + (1 + t * 0.3).ToString(System.Globalization.CultureInfo.InvariantCulture), "click startbutton", "wait 3");
+                int field = (int)typeof(feature6).GetField("valpos" + f.poslight).GetValue(f);
+                won += field;
+                Assert.Equal("You win " + field + " freegames", Text(game, "textspeech"));
+                game.Type("wait 1");
+            }
+            Assert.Equal("Won freegames: " + won, Text(game, "textfreegamestot"));
+            FreeGames(game, won);
+        }
+    }
+
+    [Fact]
+    public void Feature8CrabPicksUpEachMarkerItReaches()
+    {
+        using (var game = Scatters("lvl08", 3))
+        {
+            var f = Host.Script<feature8>();
+            Assert.Equal("Freegames: 3", Text(game, "freegames"));
+            int won = 3;
+            for (int t = 0; t < 3; t++)
+            {
+                game.Type("click wanderer", "wait 1");
+                won += Host.Behaviours().OfType<waypoints>().Single(w => w.mynr == f.position).myval;
+                Assert.Equal("Freegames: " + won, Text(game, "freegames"));
+            }
+            game.Type("wait 3");
+            Assert.Equal("You win " + won + " Freegames!", Text(game, "infohead"));
+            FreeGames(game, won);
+        }
+    }
+
+    [Fact]
+    public void Feature11FourScattersGiveTenFreeGamesPlayedBackToTheBaseGame()
+    {
+        using (var game = Scatters("lvl11", 4))
+        {
+            FreeGames(game, 10);
             FreeGamesBackToBase(game);
         }
     }
