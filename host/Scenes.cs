@@ -124,5 +124,14 @@ public static class Scenes
                 for (int n = 1; n <= 49; n++)
                     s.Add<waypoints>("waypoint" + n, x => { x.mynr = n; x.itmytext = new GameObject("itmytext" + n).AddComponent<TextMesh>(); });
         }
+        // The gamble writes its button labels (redtxt ...) and shows and hides them (buttredtxt ...): one text
+        // each. It raises the panel anchor as movedummy and lowers it as dummy: one object, the shop's too.
+        foreach (dynamic d in s.Made.Where(b => b.GetType().Name.StartsWith("doubleup")))
+        {
+            d.redtxt = d.buttredtxt = new GameObject("buttredtxt").AddComponent<TextMesh>();
+            d.blacktxt = d.buttblacktxt = new GameObject("buttblacktxt").AddComponent<TextMesh>();
+            d.collecttxt = d.buttcollecttxt = new GameObject("buttcollecttxt").AddComponent<TextMesh>();
+            d.movedummy = d.dummy = new GameObject("dummy");
+        }
     }
 }
