@@ -50,7 +50,8 @@ public class GambleTests
             Assert.DoesNotContain(game.Type("show"), l => l.StartsWith("triesleft"));
             Win(10);
             int credit = init.credit;
-            var screen = game.Type("click buttwin", "show");
+            var screen = game.Type("click buttwin", "show", "show dummy");
+            Assert.Contains("position (0.0, 520.0, 0.0)", screen.Last());
             Assert.Contains("win:  Credits 10", screen);
             Assert.Contains("triesleft:  Remaining Tries 4", screen);
             Assert.Contains("buttredtxt: Red", screen);
@@ -61,7 +62,8 @@ public class GambleTests
             Assert.StartsWith("karte1: visible True, material ", screen.Last());
             Assert.DoesNotContain("material none", screen.Last());
             Assert.Contains("win: You win 20 Credits ", game.Type("click buttcollect", "show"));
-            screen = game.Type("wait 3", "show");
+            screen = game.Type("wait 3", "show", "show dummy");
+            Assert.Contains("position (0.0, 0.0, 0.0)", screen.Last());
             Assert.DoesNotContain(screen, l => l.StartsWith("triesleft") || l.StartsWith("buttredtxt"));
             Assert.Contains("buttwinheadtxt: WIN", screen);
             Assert.Contains("Guinewwin: 20", screen);
