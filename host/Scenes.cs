@@ -71,6 +71,9 @@ public static class Scenes
         s.Add(typeof(lightani_big), typeof(social), typeof(highscore), typeof(gifttimer), typeof(transition),
             typeof(percentpanel), typeof(easterbonus15), typeof(credittxt),
             typeof(mainlogo_ani), typeof(particlerotate));
+        // Each panel closes with its own button (its field butthelpgo): settingsbutthelpgo, highscorebutthelpgo, socialbutthelpgo.
+        foreach (var panel in s.Made.Where(b => b is settings || b is highscore || b is social).ToList())
+            ((dynamic)panel).butthelpgo = new GameObject(panel.GetType().Name + "butthelpgo");
         // One button per level: levels 1-3 are free (first3level), 11 is the Easter gimmick, 30-80
         // are downloaded levels with their own classes, the rest plain buttons. Each button is its
         // own object "levelN" (the field butt), with its face "levelN_fg" where it has one.

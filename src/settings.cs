@@ -160,6 +160,9 @@ public class settings : MonoBehaviour
 			this.settingsheadgui.text = this.headstrg;
 			this.musicheadgui.text = this.musicstrg;
 			this.langheadgui.text = this.languageheadstrg;
+			this.errorstrg = "No Connection!";
+			this.identheadgui.text = "Identifier:";
+			this.wrongkeystrg = "WRONG KEY! Check spelling!";
 			this.butt_lang_engl.renderer.material = this.aktivcheck;
 			this.butt_lang_germ.renderer.material = this.inaktivcheck;
 			PlayerPrefs.SetInt("language", this.initscript.language_nr);
