@@ -81,12 +81,12 @@ public class PanelTests : IClassFixture<ServerFixture>
             int credit = PlayerPrefs.GetInt("credit");
             Assert.Contains("pollheadtxt: VOTE!!!", screen);
             Assert.Contains("descgame2txt: Game B", screen);
-            screen = game.Type("click buttpollgame2", "click buttpollgame1", "click buttfb", "click butttw", "click buttrt", "wait 0.1", "show");
+            screen = game.Type("click buttpollgame1", "click buttpollgame2", "click buttfb", "click butttw", "click buttrt", "wait 0.1", "show");
             Assert.Equal(credit + 500, PlayerPrefs.GetInt("credit"));
-            Assert.Equal(2, PlayerPrefs.GetInt("themechoice"));
+            Assert.Equal(1, PlayerPrefs.GetInt("themechoice"));
             Assert.Equal(1, PlayerPrefs.GetInt("didvote"));
             Assert.Contains("pollheadtxt: You already voted!", screen);
-            Assert.Contains("percentgame2txt: 100%", screen);
+            Assert.Contains("percentgame1txt: 100%", screen); // 0%, 100% before any vote
             Assert.Equal(new[] { "OpenURL https://www.facebook.com/", "OpenURL https://twitter.com/", "OpenURL https://play.google.com" },
                 screen.Where(l => l.StartsWith("OpenURL")));
         }
