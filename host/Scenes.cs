@@ -51,9 +51,10 @@ public static class Scenes
     static void MainMenu(Maker s)
     {
         s.Add<init>("initscript");
+        // The odometers come before the menu that sets them, each with its own eight wheels.
+        s.Add<odometer>("creditodo", Wheels);
+        s.Add<odometer>("levelodo", Wheels);
         s.Add<mainmenu>("mainmenu");
-        s.Add<odometer>("creditodo");
-        s.Add<odometer>("levelodo");
         s.Add<updatemain>("updatemain");
         // shop and settings name objects that the menu uses otherwise: a scene gives them their own.
         s.Add<shop>("shop", x => x.buttexit = new GameObject("shopbuttexit"));
@@ -71,6 +72,8 @@ public static class Scenes
         s.Add(typeof(lightani_big), typeof(social), typeof(highscore), typeof(gifttimer), typeof(transition),
             typeof(percentpanel), typeof(easterbonus15), typeof(credittxt),
             typeof(mainlogo_ani), typeof(particlerotate));
+        // The logo starts above its resting height (y 375), from where mainlogo_ani drops it.
+        new GameObject("logo").transform.position = new Vector3(0, 575, 0);
         // One button per level: levels 1-3 are free (first3level), 11 is the Easter gimmick, 30-80
         // are downloaded levels with their own classes, the rest plain buttons. Each button is its
         // own object "levelN" (the field butt), with its face "levelN_fg" where it has one.
@@ -84,9 +87,19 @@ public static class Scenes
             button.levelstrg = n < 10 ? "lvl0" : "lvl";
             button.butt = butt;
             if (n > 3) button.butt_fg = new GameObject("level" + n + "_fg");
-            if (n >= 30 && n % 10 == 0) button.needdownload = true;
+            // 30-60 are downloaded; 70 and 80 are the "coming soon" and poll buttons while maxlevel
+            // is 80 (initmainmenu, updatemain); 40 is the paid level (init's "lvl40ispayed").
+            if (n >= 30 && n <= 60 && n % 10 == 0) button.needdownload = true;
+            if (n == 40) button.needpay = true;
+            if (n > 3) button.levelrealnamestrg = "Level " + n;
+            if (n > 3) button.downloadstrg = button.downloadstrg.Replace("Level70", "Level" + n);
             s.Made.Add(button);
         }
+    }
+
+    static void Wheels(odometer x)
+    {
+        for (int n = 1; n <= 8; n++) typeof(odometer).GetField("odostripe" + n).SetValue(x, new GameObject(x.name + "_stripe" + n));
     }
 
     static void Level(Maker s, int theme)
