@@ -17,6 +17,14 @@ public class MenuTests
 
     internal static string Show(Session game, string name) { return game.Type("show " + name).Last(); }
 
+    // One start on those saved values, the player's job, then the file goes.
+    internal static void Play(string saved, Action<Session> job)
+    {
+        var prefs = Prefs(saved);
+        try { using (var game = new Session(prefs)) job(game); }
+        finally { File.Delete(prefs); }
+    }
+
     [Fact]
     public void FirstStartSetsTheFirstRunValuesAndAnimates()
     {
@@ -39,8 +47,7 @@ public class MenuTests
     [Fact]
     public void SecondStartReadsTheSavedValuesBack()
     {
-        var prefs = Prefs("credit=4321 level=7 percent=250 nextlevel=500 playername=Bob music=1 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("credit=4321 level=7 percent=250 nextlevel=500 playername=Bob music=1 maxlevel=80 gimmeast15=1", game =>
         {
             var screen = game.Type("wait 6", "show");
             Assert.Contains("percent_txt: 50%", screen);
@@ -49,15 +56,13 @@ public class MenuTests
             Assert.Contains("rotation (144.0,", Show(game, "creditodo_stripe4")); // the 4
             Assert.Equal("Bob", PlayerPrefs.GetString("playername"));
             Assert.Equal(4321, PlayerPrefs.GetInt("credit"));
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void LevelPagesStopAtTheFirstAndTheLastPage()
     {
-        var prefs = Prefs("maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click buttleft", "wait 0.5");
             Assert.Contains("position (0.0,", Show(game, "inddummy"));
@@ -67,29 +72,25 @@ public class MenuTests
             for (int i = 0; i < 10; i++) game.Type("click buttleft", "wait 0.5");
             Assert.Contains("position (0.0,", Show(game, "inddummy"));
             Assert.Contains("material arrow_inaktivmat", Show(game, "buttleft"));
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void UnlockedLevelLoadsAndALockedOneTellsTheLevelNeeded()
     {
-        var prefs = Prefs("level=5 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("level=5 maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click level6");
             Assert.Contains("text \"You need Level 6 to unlock...\"", Show(game, "infogui"));
             game.Type("wait 1.5", "click level5", "wait 2");
             Assert.Equal("lvl05", game.Host.Scene);
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void ComingSoonAndPollButtonsShowTheirTexts()
     {
-        var prefs = Prefs("level=75 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("level=75 maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click level70");
             Assert.Contains("text \"coming soon...\"", Show(game, "infogui"));
@@ -97,30 +98,26 @@ public class MenuTests
             Assert.Contains("text \"We wait for YOUR decision!\"", Show(game, "infogui"));
             game.Type("wait 1.5");
             Assert.Equal("mainmenu", game.Host.Scene);
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void WithoutServerDownloadAndPaidLevelsShowTheirErrorTexts()
     {
-        var prefs = Prefs("level=12 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("level=12 maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click level30", "wait 0.1");
             Assert.Contains("text \"Level 30 error downloading\"", Show(game, "infogui"));
             Assert.Equal(0, PlayerPrefs.GetInt("lvl30downloaded"));
             game.Type("wait 1.5", "click level40", "wait 0.1");
             Assert.Contains("text \"ERROR connecting!\"", Show(game, "infogui"));
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void ExitAsksNoClosesYesEndsTheGame()
     {
-        var prefs = Prefs("maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        Play("maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click buttexit", "wait 0.1");
             Assert.Contains("visible True, material none, text \"Really leave?\"", Show(game, "buttleaveheadtxt"));
@@ -129,8 +126,7 @@ public class MenuTests
             Assert.Contains("visible False", Show(game, "buttleaveyes"));
             game.Type("click buttexit", "wait 0.5", "click buttleaveyes");
             Assert.True(Player.QuitRequested);
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
@@ -166,8 +162,7 @@ public class MenuServerTests : IClassFixture<ServerFixture>
     [Fact]
     public void DownloadLevelsFetchTheirBundlesSaveAndLoad()
     {
-        var prefs = MenuTests.Prefs("level=12 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        MenuTests.Play("level=12 maxlevel=80 gimmeast15=1", game =>
         {
             game.Type("wait 1", "click level30", "wait 0.5");
             Assert.Contains("text \"Level 30 download complete!\"", MenuTests.Show(game, "infogui"));
@@ -176,15 +171,13 @@ public class MenuServerTests : IClassFixture<ServerFixture>
             Assert.Equal(1, PlayerPrefs.GetInt("lvl11downloaded"));
             game.Type("click level11", "wait 2");
             Assert.Equal("lvl11", game.Host.Scene);
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void PaidLevelStaysLockedWhenBillingAnswersUnpaid()
     {
-        var prefs = MenuTests.Prefs("level=50 maxlevel=80 gimmeast15=1");
-        using (var game = new Session(prefs))
+        MenuTests.Play("level=50 maxlevel=80 gimmeast15=1", game =>
         {
             int asked = SmartIAP.Instance().Requests.Count;
             game.Type("wait 1", "click level40", "wait 1", "click level40", "wait 2");
@@ -193,25 +186,22 @@ public class MenuServerTests : IClassFixture<ServerFixture>
             Assert.Equal(0, PlayerPrefs.GetInt("lvl40downloaded"));
             Assert.Contains("material butt_buy", MenuTests.Show(game, "level40_fg"));
             Assert.Equal("mainmenu", game.Host.Scene);
-        }
-        File.Delete(prefs);
+        });
     }
 
     [Fact]
     public void MoreLevelsOnTheServerRaiseMaxlevel()
     {
-        var prefs = MenuTests.Prefs("maxlevel=80 gimmeast15=1");
         server.Server.LastLevel = 90;
         try
         {
-            using (var game = new Session(prefs))
+            MenuTests.Play("maxlevel=80 gimmeast15=1", game =>
             {
                 game.Type("wait 2");
                 Assert.Equal(90, PlayerPrefs.GetInt("maxlevel"));
                 Assert.Equal(0, PlayerPrefs.GetInt("loadingmain"));
-            }
+            });
         }
         finally { server.Server.LastLevel = 80; }
-        File.Delete(prefs);
     }
 }
