@@ -55,6 +55,7 @@ public class easterbonus15 : MonoBehaviour
 			creditodo.value = init.credit;
 			creditodo.inkrement_odometer();
 			PlayerPrefs.SetInt("credit", init.credit);
+			if (PlayerPrefs.HasKey("score")) init.score = PlayerPrefs.GetInt("score");
 			PlayerPrefs.SetInt("score", init.score);
 			PlayerPrefs.SetInt("percent", initscript.levelpercent);
 			// The flag is written in the same save as the credit, so both are persisted together.

@@ -132,7 +132,7 @@ public class MenuTests
     [Fact]
     public void EasterBonusPaysOnceOnly()
     {
-        var prefs = Prefs("");
+        var prefs = Prefs("score=7000"); // a player from before the bonus
         using (var first = new Session(prefs))
         {
             var screen = first.Type("wait 1.1", "show");
@@ -148,6 +148,7 @@ public class MenuTests
             Assert.DoesNotContain(screen, l => l.StartsWith("textpos1"));
             second.Type("wait 6");
             Assert.Equal(105000, PlayerPrefs.GetInt("credit"));
+            Assert.Equal(7000, PlayerPrefs.GetInt("score")); // the bonus's save keeps the saved score
         }
         File.Delete(prefs);
     }
