@@ -180,9 +180,8 @@ public class MenuServerTests : IClassFixture<ServerFixture>
     {
         MenuTests.Play("level=50 maxlevel=80 gimmeast15=1", game =>
         {
-            int asked = SmartIAP.Instance().Requests.Count;
-            game.Type("wait 1", "click level40", "wait 1", "click level40", "wait 2");
-            Assert.Equal(asked + 2, SmartIAP.Instance().Requests.Count);
+            var screen = game.Type("wait 1", "click level40", "wait 1", "click level40", "wait 2");
+            Assert.Equal(2, screen.Count(l => l.StartsWith("SmartIAP purchase") && l.EndsWith(": not paid")));
             Assert.Equal(0, PlayerPrefs.GetInt("lvl40ispayed"));
             Assert.Equal(0, PlayerPrefs.GetInt("lvl40downloaded"));
             Assert.Contains("material butt_buy", MenuTests.Show(game, "level40_fg"));
