@@ -12,7 +12,7 @@ public class ShopTests
     {
         using (var game = new Session())
         {
-            game.Type("wait 6", "click buttsettings", "wait 1", "click butt_lang_germ", "click butthelpgo", "wait 3",
+            game.Type("wait 6", "click buttsettings", "wait 1", "click butt_lang_germ", "click settingsbutthelpgo", "wait 3",
                 "click buttgetbuy", "wait 1");
             var shop = game.Type("show", "show butt1000");
             Assert.Contains("butt1000desc: 10 000 Kredite", shop);
