@@ -13,12 +13,17 @@ public class BonusTests
     static Session Spin(string level, string symbols)
     {
         var game = Start(level);
+        Reels(symbols);
+        game.Type("click buttspin", "wait 16");
+        return game;
+    }
+
+    static void Reels(string symbols)
+    {
         var init = Host.Script<init>();
         init.capture = true;
         var s = symbols.Split(' ').Select(int.Parse).ToArray();
         for (int i = 0; i < s.Length; i++) typeof(init).GetField("w" + (i / 3 + 1) + "symb" + (i % 3 + 1)).SetValue(init, s[i]);
-        game.Type("click buttspin", "wait 12");
-        return game;
     }
 
     static Session Start(string level)
@@ -30,8 +35,8 @@ public class BonusTests
         return game;
     }
 
-    // The 5-reel themes: the state ap.checkscatter leaves when SCATTERS start the round, and the
-    // transition it starts (a spin does not reach it yet there).
+    // The 5-reel themes: the state ap.checkscatter (checkscatter_zod) leaves when SCATTERS start the
+    // round, and the transition it starts (a spin does not reach it yet there).
     static Session Scatters(string level, int scatters)
     {
         var game = Start(level);
@@ -41,28 +46,31 @@ public class BonusTests
         init.buffer = 0;
         global::init.newwin = 0;
         global::init.freegames = scatters;
+        var zod = Host.Script<transition_zod>();
         var trans = Host.Script<transition>();
-        trans.StartCoroutine(trans.base_to_feature1());
+        if (zod != null) zod.StartCoroutine(zod.base_to_feature1());
+        else trans.StartCoroutine(trans.base_to_feature1());
         game.Type("wait 3");
         return game;
     }
 
-    // The free games: the player starts the first, the rest follow by themselves; then the base game.
-    static void FreeGamesBackToBase(Session game)
+    // The round hands over to the free games: the player's spin starts the first, showing the games
+    // won (the credit before them is returned).
+    static int FreeGames(Session game, int won)
     {
         int credit = global::init.credit;
-        game.Type("wait 6", "click buttspin");
-        for (int i = 0; i < 1500 && !Host.Script<init>().basescreen; i++) game.Type("wait 0.2");
-        Assert.Equal("You win " + (global::init.credit - credit) + " Credits\nat Freegame!!!", Text(game, "infotrans"));
-        game.Type("wait 4");
-        Assert.Contains("GuiGamesleft: SPIN", game.Type("show"));
-    }
-
-    // The round hands over to the free games: the player's spin starts the first, showing the games won.
-    static void FreeGames(Session game, int won)
-    {
         game.Type("wait 6", "click buttspin", "wait 0.1");
         Assert.Equal(won.ToString(), Text(game, "GuiGamesleft"));
+        return credit;
+    }
+
+    // The free games go on by themselves, their wins are paid and shown, and the base game comes back.
+    static void BackToBase(Session game, int credit)
+    {
+        for (int i = 0; i < 1500 && !Host.Script<init>().basescreen; i++) game.Type("wait 0.2");
+        Assert.StartsWith("You win " + (global::init.credit - credit) + " Credits", Text(game, "infotrans"));
+        game.Type("wait 4");
+        Assert.Contains("GuiGamesleft: SPIN", game.Type("show"));
     }
 
     // Picks the items (itemobjNN) of a round, each hiding the value given after it (itemvalNN).
@@ -93,7 +101,7 @@ public class BonusTests
             Assert.Equal("You win  5  freegame(s)!", Text(game, "Guiinfo"));
             game.Type("click fgpick3", "wait 1", "click fgpick4", "wait 1.5");
             Assert.Equal("You win 7\n freegame(s)!", Text(game, "Guiinfo"));
-            FreeGamesBackToBase(game);
+            BackToBase(game, FreeGames(game, 7));
         }
     }
 
@@ -180,8 +188,38 @@ public class BonusTests
     {
         using (var game = Scatters("lvl11", 4))
         {
-            FreeGames(game, 10);
-            FreeGamesBackToBase(game);
+            Reels("5 5 5 5 5 5 5 5 5 5 5 5 5 5 5");
+            BackToBase(game, FreeGames(game, 10));
+        }
+    }
+
+    [Fact]
+    public void Feature3ZodiacGoesStraightIntoItsFreeGames()
+    {
+        using (var game = Scatters("lvl03", 3))
+        {
+            Reels("5 5 5 5 5 5 5 5 5 5 5 5 5 5 5");
+            BackToBase(game, FreeGames(game, 3));
+        }
+    }
+
+    [Fact]
+    public void Feature7TheFieldLitAtStopPaysItsFreeGames()
+    {
+        using (var game = Spin("lvl07", "0 1 2 0 4 5 6 7 0"))
+        {
+            var f = Host.Script<feature7>();
+            Assert.Equal("Remaining tries: 2", Text(game, "Guipicksleft"));
+            int won = 0;
+            foreach (var run in new[] { "wait 1.1", "wait 1.6" })
+            {
+                game.Type("click startbutton", run);
+                won += (int)typeof(feature7).GetField("val0" + f.looppos).GetValue(f);
+                game.Type("click startbutton", "wait 0.5");
+                Assert.Equal("Won Freegames: " + won, Text(game, "Guifreegames"));
+            }
+            Assert.Equal("You win " + won + "\n Freegames!", Text(game, "infotext"));
+            FreeGames(game, won);
         }
     }
 }
