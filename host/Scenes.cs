@@ -89,6 +89,15 @@ public static class Scenes
         }
     }
 
+    static void Stripes(odometer o) { for (int n = 1; n <= 8; n++) Stripe(o, n, new GameObject(o.name + "_stripe" + n)); }
+
+    static GameObject Stripe(MonoBehaviour o, int n, GameObject stripe = null)
+    {
+        var field = o.GetType().GetField("odostripe" + n);
+        if (stripe != null) field.SetValue(o, stripe);
+        return (GameObject)field.GetValue(o);
+    }
+
     static void Level(Maker s, int theme)
     {
         bool threeReels = theme == 1 || theme == 7;
@@ -98,11 +107,14 @@ public static class Scenes
             x.reels = threeReels ? 3 : 5;
             x.maxnrwlines = threeReels ? 15 : 25;
         });
-        s.Add<odometer>("creditodo");
-        s.Add<odometer>("levelodo");
-        s.Add<odometer>("jackpotodo");
+        // Each odometer turns its own eight stripes (creditodo_stripe1 … 8, 1 = the ones); the
+        // jackpot fades the stripes of the jackpot odometer.
+        s.Add<odometer>("creditodo", Stripes);
+        s.Add<odometer>("levelodo", Stripes);
+        var jackpotodo = s.Add<odometer>("jackpotodo", Stripes);
         s.Add(typeof(initfeature), typeof(help), typeof(linemani), typeof(lightani), typeof(lightani_big),
-            typeof(shop), typeof(jackpot), typeof(gifttimer));
+            typeof(shop), typeof(gifttimer));
+        s.Add<jackpot>("jackpot", x => { for (int n = 1; n <= 8; n++) Stripe(x, n, Stripe(jackpotodo, n)); });
         if (theme == 3)
             s.Add(typeof(gamecontrol_zodiac), typeof(walze1_zod), typeof(walze2_zod), typeof(walze3_zod),
                 typeof(walze4_zod), typeof(walze5_zod), typeof(checklines5reels_zod), typeof(checkscatter_zod),
@@ -119,6 +131,8 @@ public static class Scenes
             s.Add(Type.GetType("feature" + theme + ", Game"));
             // playertouch reads the GUITexture on its own object.
             s.Add<playertouch>("playertouch").gameObject.AddComponent<GUITexture>();
+            // It is drawn at the left edge, centred in height: a touch there begins at that point.
+            GameObject.Find("playertouch").transform.position = new Vector3(32, Screen.height / 2, 0);
             // The crab's bonus: one waypoint for each of the 49 spots, each with its own reward text.
             if (theme == 8)
                 for (int n = 1; n <= 49; n++)
