@@ -52,8 +52,8 @@ public static class Scenes
     {
         s.Add<init>("initscript");
         s.Add<mainmenu>("mainmenu");
-        s.Add<odometer>("creditodo");
-        s.Add<odometer>("levelodo");
+        s.Add<odometer>("creditodo", Stripes);
+        s.Add<odometer>("levelodo", Stripes);
         s.Add<updatemain>("updatemain");
         // shop and settings name objects that the menu uses otherwise: a scene gives them their own.
         s.Add<shop>("shop", x => x.buttexit = new GameObject("shopbuttexit"));
