@@ -333,8 +333,8 @@ public class jackpot : MonoBehaviour
 			float jackpotval = float.Parse(testarray[1]); //Get Jackpotval
 		
 	
-			init.credit = (int)(init.credit + jackpotval); //credit gets the pot value
-			init.lastwin = (int)(init.lastwin + jackpotval); //last win gets the pot value
+			init.credit = (int)(init.credit + Mathf.Round(jackpotval * 100)); //credit gets the pot value as the odometer shows it
+			init.lastwin = (int)(init.lastwin + Mathf.Round(jackpotval * 100)); //last win gets the pot value
 			initscript.Guilastwinval.text = init.lastwin.ToString();
 			creditodo.value = init.credit;
 			creditodo.inkrement_odometer();

@@ -7,24 +7,27 @@ using Xunit;
 /// progress, help, leave and the player's touch control, on three reels (level 1) and five (level 2).</summary>
 public class GameControlTests
 {
-    static Session Level(int n)
+    internal static Session Level(int n)
     {
         var game = new Session();
         game.Type("wait 6", "click level" + n, "wait 2");
         return game;
     }
 
-    // The reels stop on symbols no line or scatter pays: reel N shows symbol N on every row.
-    static void SetLosingReels()
+    // The next spin stops reel N on symbols[N - 1] in every row.
+    internal static void SetReels(params int[] symbols)
     {
         var i = Host.Script<init>();
         i.capture = true;
         for (int reel = 1; reel <= 5; reel++)
-            for (int row = 1; row <= 3; row++) typeof(init).GetField("w" + reel + "symb" + row).SetValue(i, reel);
+            for (int row = 1; row <= 3; row++) typeof(init).GetField("w" + reel + "symb" + row).SetValue(i, symbols[reel - 1]);
     }
 
+    // No line or scatter pays: reel N shows symbol N.
+    static void SetLosingReels() { SetReels(1, 2, 3, 4, 5); }
+
     // What an odometer shows: stripe N is the N-th digit from the right, 36 degrees a digit.
-    static int Odometer(string name)
+    internal static int Odometer(string name)
     {
         int value = 0;
         for (int n = 8; n >= 1; n--)
@@ -32,7 +35,7 @@ public class GameControlTests
         return value;
     }
 
-    static string Text(Session game, string name)
+    internal static string Text(Session game, string name)
     {
         var line = game.Type("show " + name).Single();
         int from = line.IndexOf("text \"") + 6;
@@ -91,6 +94,13 @@ public class GameControlTests
             game.Type("wait 6");
             Assert.Equal(totbet - 1, init.credit);
         }
+    }
+
+    [Fact]
+    public void JackpotWithoutServerSaysNoConnection()
+    {
+        using (var game = Level(1))
+            Assert.Equal("NO CONNECTION!", Text(game, "GUIjackpot"));
     }
 
     [Fact]
@@ -175,6 +185,32 @@ public class GameControlTests
         {
             game.Type("click playertouch");
             Assert.Contains("position (0.0, 384.0, 0.0)", game.Type("show player").Single());
+        }
+    }
+}
+
+public class JackpotTests : IClassFixture<ServerFixture>
+{
+    readonly ServerFixture server;
+    public JackpotTests(ServerFixture server) { this.server = server; }
+
+    [Fact]
+    public void JackpotIsShownFedByWinsAndPaidToTheCredit()
+    {
+        using (var game = GameControlTests.Level(2))
+        using (var web = new System.Net.Http.HttpClient())
+        {
+            Assert.Equal("", GameControlTests.Text(game, "GUIjackpot"));
+            Assert.Equal(500000, GameControlTests.Odometer("jackpotodo"));
+            // Scatters on the first and last reel and no line: six scatters win the jackpot.
+            GameControlTests.SetReels(0, 1, 2, 3, 0);
+            int credit = init.credit;
+            game.Type("click buttspin", "wait 12");
+            Assert.Equal(credit - 500 + 400 + 500000, init.credit);
+            Assert.Equal(init.credit, GameControlTests.Odometer("creditodo"));
+            // Renewed at 5000 on the server; the scatter win's share (a thousandth) shows on the odometer.
+            Assert.Equal("1,5000", web.GetStringAsync(server.Address + "/jackpot/sendjp_dt.php").Result);
+            Assert.Equal(500040, GameControlTests.Odometer("jackpotodo"));
         }
     }
 }
