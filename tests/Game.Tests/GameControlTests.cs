@@ -108,11 +108,19 @@ public class GameControlTests
     {
         using (var game = Level(2))
         {
-            init.credit = 3 * init.totbet;
+            init.credit = 4 * init.totbet;
             SetLosingReels();
             game.Type("click buttautospin");
             Assert.Equal("Stop\nAuto\nSpin", Text(game, "spinsmalltxt"));
-            Play(game, 20);
+            // Stopped during its second spin: that spin ends, no other starts.
+            Play(game, 4);
+            game.Type("click buttautospin");
+            Assert.Equal("Auto\nSpin", Text(game, "spinsmalltxt"));
+            Play(game, 3);
+            Assert.Equal(2 * init.totbet, init.credit);
+            Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
+            game.Type("click buttautospin");
+            Play(game, 8);
             Assert.Equal(0, init.credit);
             Assert.Equal("Auto\nSpin", Text(game, "spinsmalltxt"));
             Assert.Equal("No more Credits!", Text(game, "GuiInfoline"));
