@@ -51,9 +51,10 @@ public static class Scenes
     static void MainMenu(Maker s)
     {
         s.Add<init>("initscript");
+        // The odometers come before the menu that sets them, each with its own eight wheels.
+        s.Add<odometer>("creditodo", Wheels);
+        s.Add<odometer>("levelodo", Wheels);
         s.Add<mainmenu>("mainmenu");
-        s.Add<odometer>("creditodo", Stripes);
-        s.Add<odometer>("levelodo", Stripes);
         s.Add<updatemain>("updatemain");
         // shop and settings name objects that the menu uses otherwise: a scene gives them their own.
         s.Add<shop>("shop", x => x.buttexit = new GameObject("shopbuttexit"));
@@ -71,6 +72,11 @@ public static class Scenes
         s.Add(typeof(lightani_big), typeof(social), typeof(highscore), typeof(gifttimer), typeof(transition),
             typeof(percentpanel), typeof(easterbonus15), typeof(credittxt),
             typeof(mainlogo_ani), typeof(particlerotate));
+        // Each panel closes with its own button (its field butthelpgo): settingsbutthelpgo, highscorebutthelpgo, socialbutthelpgo.
+        foreach (var panel in s.Made.Where(b => b is settings || b is highscore || b is social).ToList())
+            ((dynamic)panel).butthelpgo = new GameObject(panel.GetType().Name + "butthelpgo");
+        // The logo starts above its resting height (y 375), from where mainlogo_ani drops it.
+        new GameObject("logo").transform.position = new Vector3(0, 575, 0);
         // One button per level: levels 1-3 are free (first3level), 11 is the Easter gimmick, 30-80
         // are downloaded levels with their own classes, the rest plain buttons. Each button is its
         // own object "levelN" (the field butt), with its face "levelN_fg" where it has one.
@@ -84,18 +90,19 @@ public static class Scenes
             button.levelstrg = n < 10 ? "lvl0" : "lvl";
             button.butt = butt;
             if (n > 3) button.butt_fg = new GameObject("level" + n + "_fg");
-            if (n >= 30 && n % 10 == 0) button.needdownload = true;
+            // 30-60 are downloaded; 70 and 80 are the "coming soon" and poll buttons while maxlevel
+            // is 80 (initmainmenu, updatemain); 40 is the paid level (init's "lvl40ispayed").
+            if (n >= 30 && n <= 60 && n % 10 == 0) button.needdownload = true;
+            if (n == 40) button.needpay = true;
+            if (n > 3) button.levelrealnamestrg = "Level " + n;
+            if (n > 3) button.downloadstrg = button.downloadstrg.Replace("Level70", "Level" + n);
             s.Made.Add(button);
         }
     }
 
-    static void Stripes(odometer o) { for (int n = 1; n <= 8; n++) Stripe(o, n, new GameObject(o.name + "_stripe" + n)); }
-
-    static GameObject Stripe(MonoBehaviour o, int n, GameObject stripe = null)
+    static void Wheels(odometer x)
     {
-        var field = o.GetType().GetField("odostripe" + n);
-        if (stripe != null) field.SetValue(o, stripe);
-        return (GameObject)field.GetValue(o);
+        for (int n = 1; n <= 8; n++) typeof(odometer).GetField("odostripe" + n).SetValue(x, new GameObject(x.name + "_stripe" + n));
     }
 
     static void Level(Maker s, int theme)
@@ -106,15 +113,26 @@ public static class Scenes
             x.currentscene = theme;
             x.reels = threeReels ? 3 : 5;
             x.maxnrwlines = threeReels ? 15 : 25;
+            // A win's symbol animation: once through the 4 by 4 sprite sheet after its first tile.
+            x.stepsfinal = x.uvAnimationTileX * x.uvAnimationTileY - 1;
         });
-        // Each odometer turns its own eight stripes (creditodo_stripe1 … 8, 1 = the ones); the
-        // jackpot fades the stripes of the jackpot odometer.
-        s.Add<odometer>("creditodo", Stripes);
-        s.Add<odometer>("levelodo", Stripes);
-        var jackpotodo = s.Add<odometer>("jackpotodo", Stripes);
+        // Each odometer turns its own eight wheels (creditodo_stripe1 … 8, 1 = the ones); the
+        // jackpot fades the wheels of the jackpot odometer.
+        s.Add<odometer>("creditodo", Wheels);
+        s.Add<odometer>("levelodo", Wheels);
+        var jackpotodo = s.Add<odometer>("jackpotodo", Wheels);
         s.Add(typeof(initfeature), typeof(help), typeof(linemani), typeof(lightani), typeof(lightani_big),
             typeof(shop), typeof(gifttimer));
-        s.Add<jackpot>("jackpot", x => { for (int n = 1; n <= 8; n++) Stripe(x, n, Stripe(jackpotodo, n)); });
+        s.Add<jackpot>("jackpot", x =>
+        {
+            for (int n = 1; n <= 8; n++) typeof(jackpot).GetField("odostripe" + n).SetValue(x, typeof(odometer).GetField("odostripe" + n).GetValue(jackpotodo));
+        });
+        // Theme 7's reels name a fourth reel (walze3_lvl07.walze4scr) and the 5-reel scatter check
+        // (walze1_lvl07.scatter), used only with 5 reels; the scene holds them as its 5-reel sisters do.
+        if (theme == 7) s.Add(typeof(walze4), typeof(ap));
+        // The line animations of themes 3 and 7 run stepsfinal frames before they hand on: the
+        // sheet's defaults (init.posy, movex, maxmovex, posyminus) walk 8 cells, 7 steps.
+        if (theme == 3 || theme == 7) s.Made.OfType<init>().First().stepsfinal = 7;
         if (theme == 3)
             s.Add(typeof(gamecontrol_zodiac), typeof(walze1_zod), typeof(walze2_zod), typeof(walze3_zod),
                 typeof(walze4_zod), typeof(walze5_zod), typeof(checklines5reels_zod), typeof(checkscatter_zod),
