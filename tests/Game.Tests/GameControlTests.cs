@@ -133,13 +133,14 @@ public class GameControlTests
     {
         using (var game = Level(2))
         {
-            // Level 9 (as saved), with the points for the next level reached.
+            // Level 9 (as saved), a point short of the next level; one line, won.
             var i = Host.Script<init>();
             PlayerPrefs.SetInt("level", i.level = 9);
-            i.levelpercent = i.nextlevel;
+            i.levelpercent = i.nextlevel - 1;
             int boosters = PlayerPrefs.GetInt("smallboostnum");
-            SetLosingReels();
-            game.Type("click buttspin", "wait 6.5");
+            game.Type("click buttline");
+            SetReels(1, 1, 1, 4, 5);
+            game.Type("click buttspin", "wait 5");
             Assert.Equal("You reached Level 10 !!!\n\nGet a\n2x BOOSTER", Text(game, "smallpaninfogui"));
             Assert.Equal(10, Odometer("levelodo"));
             game.Type("wait 3");
