@@ -174,16 +174,17 @@ public class GameControlTests
     {
         using (var game = Level(2))
         {
-            SetLosingReels();
-            game.Type("click buttspin", "wait 6", "click buttleave", "wait 0.5");
+            // A credit not saved yet: leaving saves it.
+            init.credit = 4321;
+            game.Type("click buttleave", "wait 0.5");
             Assert.Equal("Really leave?", Text(game, "headleavemenu"));
-            Assert.Equal(init.credit, PlayerPrefs.GetInt("credit"));
+            Assert.Equal(4321, PlayerPrefs.GetInt("credit"));
             game.Type("click buttleaveno", "wait 1");
             Assert.Contains("visible False", game.Type("show headleavemenu").Single());
             game.Type("click buttleave", "wait 0.5", "click buttleaveyes", "wait 2");
             Assert.Equal("mainmenu", game.Host.Scene);
             game.Type("wait 2");
-            Assert.Equal(105000 - 500, Odometer("creditodo"));
+            Assert.Equal(4321, Odometer("creditodo"));
         }
     }
 
