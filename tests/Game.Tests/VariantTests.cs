@@ -119,4 +119,100 @@ public class VariantTests
             Assert.Equal("Remaining tries: 1", Text(game, "Guipicksleft"));
         }
     }
+
+    // Sets the zodiac reels' faces (reel by reel, rows 1-3) and starts the line check as
+    // walze5_zod does when the last reel stops (the win of the spin starts at 0, as Reel1 sets it).
+    static void ZodiacStop(params int[][] reels)
+    {
+        var walzen = new MonoBehaviour[] { Host.Script<walze1_zod>(), Host.Script<walze2_zod>(), Host.Script<walze3_zod>(), Host.Script<walze4_zod>(), Host.Script<walze5_zod>() };
+        for (int r = 0; r < 5; r++)
+            for (int row = 0; row < 3; row++)
+                walzen[r].GetType().GetField("valw" + (r + 1) + "p" + (row + 1)).SetValue(walzen[r], reels[r][row]);
+        var check = Host.Script<checklines5reels_zod>();
+        init.lastwin = 0;
+        check.currentline = 0;
+        check.checknextline();
+    }
+
+    [Fact]
+    public void ZodiacLineWinIsPaidAndScatterStartsFreeGames()
+    {
+        using (var game = Start("winlines=1", "paysides=1", "bet=1"))
+        {
+            game.Type("wait 6", "click level3", "wait 3");
+            int credit = PlayerPrefs.GetInt("credit");
+            ZodiacStop(new[] { 1, 5, 2 }, new[] { 3, 5, 4 }, new[] { 6, 5, 7 }, new[] { 8, 2, 9 }, new[] { 10, 3, 11 });
+            var screen = game.Type("wait 0.1", "show GuiInfoline", "wait 3", "show GuiInfoline", "show Guinewwin");
+            Assert.Contains("Line 1 wins from left to right 10", screen[0]);
+            Assert.Contains("Push SPIN Button!", screen[1]);
+            Assert.Contains("\"10\"", screen[2]);
+            Assert.Equal(credit + 10, PlayerPrefs.GetInt("credit"));
+            // Three scatters (symbol 12) off the line: paid, then the free games of feature3.
+            ZodiacStop(new[] { 12, 1, 2 }, new[] { 3, 5, 4 }, new[] { 6, 2, 12 }, new[] { 8, 3, 9 }, new[] { 12, 4, 11 });
+            game.Type("wait 8");
+            Assert.Equal("3 x Scatter = 100", Text(game, "GuiInfoline"));
+            Assert.Equal(credit + 110, PlayerPrefs.GetInt("credit"));
+            Assert.Equal("slotbgmatfree", Material(game, "slotbg"));
+        }
+    }
+
+    static int[] Faces(string rows) { return rows.Split(' ').Select(int.Parse).ToArray(); }
+
+    // Line pays of theme 7 (bet 1): each line win is shown, then the line animation hands on to
+    // the other side, the next line and the scatter check, which ends the spin and saves.
+    [Theory]
+    [InlineData(1, 1, "4 3 4", "5 3 6", "7 3 8", 25)]   // three of symbol 3: 10 + 15
+    [InlineData(1, 1, "4 3 4", "5 3 6", "7 0 8", 25)]   // the wild completes the three
+    [InlineData(1, 1, "4 3 4", "5 3 6", "7 5 8", 10)]   // two of symbol 3
+    [InlineData(2, 1, "4 5 4", "5 2 6", "7 2 8", 15)]   // two of symbol 2 from the right
+    [InlineData(2, 1, "4 2 4", "5 2 6", "7 2 8", 70)]   // three of symbol 2 both ways: 35 + 35
+    [InlineData(1, 2, "1 3 4", "1 3 6", "6 3 8", 45)]   // line 1 pays 25, then line 2 pays 20
+    [InlineData(2, 15, "1 2 3", "4 5 6", "7 8 7", 0)]   // nothing on any line
+    public void Theme7LinePays(int paysides, int lines, string reel1, string reel2, string reel3, int win)
+    {
+        using (var game = Start("winlines=" + lines, "paysides=" + paysides, "bet=1"))
+        {
+            game.Type("wait 6", "click level7", "wait 3");
+            int credit = PlayerPrefs.GetInt("credit");
+            int[] r1 = Faces(reel1), r2 = Faces(reel2), r3 = Faces(reel3);
+            var w1 = Host.Script<walze1_lvl07>(); w1.valw1p1 = r1[0]; w1.valw1p2 = r1[1]; w1.valw1p3 = r1[2];
+            var w2 = Host.Script<walze2_lvl07>(); w2.valw2p1 = r2[0]; w2.valw2p2 = r2[1]; w2.valw2p3 = r2[2];
+            var w3 = Host.Script<walze3_lvl07>(); w3.valw3p1 = r3[0]; w3.valw3p2 = r3[1]; w3.valw3p3 = r3[2];
+            var check = Host.Script<checklines3reels_lvl07>();
+            init.lastwin = 0;
+            check.currentline = 0;
+            check.checknextline();
+            game.Type("wait 6");
+            Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
+            Assert.Equal(win.ToString(), Text(game, "Guinewwin"));
+            Assert.Equal(credit + win, PlayerPrefs.GetInt("credit"));
+        }
+    }
+
+    // Line pays of the zodiac (bet 1), wild 0, as above.
+    [Theory]
+    [InlineData(1, 1, "5 5 5 2 3", 10)]    // three of a symbol
+    [InlineData(1, 1, "5 5 5 5 3", 25)]    // four: 10 + 15
+    [InlineData(1, 1, "5 0 5 5 5", 75)]    // five with a wild: 10 + 15 + 50
+    [InlineData(2, 1, "3 2 5 5 5", 10)]    // three from the right
+    [InlineData(2, 1, "5 5 5 5 5", 150)]   // five both ways
+    [InlineData(1, 1, "0 0 0 5 1", 125)]   // three wilds and a symbol: 25, then the three wilds 100
+    [InlineData(1, 2, "5 5 5 2 3", 20)]    // line 1 pays 10, then line 2 (row 1) pays 10
+    [InlineData(2, 25, "1 2 3 4 6", 0)]    // nothing on any line
+    public void ZodiacLinePays(int paysides, int lines, string line1, int win)
+    {
+        using (var game = Start("winlines=" + lines, "paysides=" + paysides, "bet=1"))
+        {
+            game.Type("wait 6", "click level3", "wait 3");
+            int credit = PlayerPrefs.GetInt("credit");
+            // Row 2 is line 1; rows 1 and 3 hold other symbols (row 1 = row 2 for the two-line case).
+            var row2 = Faces(line1);
+            var reels = Enumerable.Range(0, 5).Select(r => new[] { lines == 2 ? row2[r] : 7 + r % 2 * 2, row2[r], 11 - r % 2 * 3 }).ToArray();
+            ZodiacStop(reels);
+            game.Type("wait 8");
+            Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
+            Assert.Equal(win.ToString(), Text(game, "Guinewwin"));
+            Assert.Equal(credit + win, PlayerPrefs.GetInt("credit"));
+        }
+    }
 }
