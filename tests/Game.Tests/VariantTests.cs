@@ -6,12 +6,15 @@ using Xunit;
 
 /// <summary>The two themes with their own base game: theme 7 (lvl07, the _lvl07 scripts, 3 reels)
 /// and the zodiac (lvl03, the _zod scripts and setzodiac, 5 reels).</summary>
-public class VariantTests
+public class VariantTests : IDisposable
 {
+    readonly string file = Path.GetTempFileName();
+
+    public void Dispose() { File.Delete(file); }
+
     // A player with the saved values given (level 7 unlocks the theme-7 button), from the start.
-    static Session Start(params string[] prefs)
+    Session Start(params string[] prefs)
     {
-        var file = Path.GetTempFileName();
         File.WriteAllLines(file, new[] { "level=7", "nextlevel=1000000" }.Concat(prefs));
         return new Session(file);
     }
@@ -153,6 +156,37 @@ public class VariantTests
             Assert.Equal("3 x Scatter = 100", Text(game, "GuiInfoline"));
             Assert.Equal(credit + 110, PlayerPrefs.GetInt("credit"));
             Assert.Equal("slotbgmatfree", Material(game, "slotbg"));
+        }
+    }
+
+    [Fact]
+    public void ZodiacSignBecomesTheWildAndIsKept()
+    {
+        using (var game = Start("winlines=1", "paysides=1", "bet=1"))
+        {
+            game.Type("wait 6", "click level3", "wait 3", "click buttzodiac", "wait 1");
+            Assert.Equal("Choose YOUR Zodiac!!!", Text(game, "choosetxt"));
+            game.Type("click butt_scorp", "wait 1");
+            Assert.Equal("symb_scorp_wild", Material(game, "indikator"));
+            Assert.Equal(2, PlayerPrefs.GetInt("zodiacnr"));
+            game.Type("click buttexit", "wait 1");
+            Assert.DoesNotContain(game.Type("show"), l => l.StartsWith("choosetxt"));
+            game.Type("quit");
+        }
+        // The next start of the level reads the sign back; the picker then takes another one,
+        // which the line check shows where a wild stands.
+        using (var game = new Session(file))
+        {
+            game.Type("wait 6", "click level3", "wait 3");
+            Assert.Equal("symb_scorp_butt", Material(game, "butt_zodiac_fg"));
+            game.Type("click buttzodiac", "wait 1");
+            Assert.Equal("symb_scorp_wild", Material(game, "butt_scorp"));
+            game.Type("click butt_fish", "wait 1", "click buttexit", "wait 1");
+            Assert.Equal(6, PlayerPrefs.GetInt("zodiacnr"));
+            Assert.Equal("symb_fish_butt", Material(game, "butt_zodiac_fg"));
+            ZodiacStop(new[] { 1, 5, 2 }, new[] { 3, 0, 4 }, new[] { 6, 5, 7 }, new[] { 8, 2, 9 }, new[] { 10, 3, 11 });
+            game.Type("wait 0.1");
+            Assert.Equal("symb_fish_wild", Material(game, "w2p2"));
         }
     }
 
