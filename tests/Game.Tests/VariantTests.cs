@@ -15,7 +15,7 @@ public class VariantTests : IDisposable
     // A player with the saved values given (level 7 unlocks the theme-7 button), from the start.
     Session Start(params string[] prefs)
     {
-        File.WriteAllLines(file, new[] { "level=7", "nextlevel=1000000" }.Concat(prefs));
+        File.WriteAllLines(file, new[] { "level=7", "nextlevel=1000000", "gimmeast15=1" }.Concat(prefs));
         return new Session(file);
     }
 
@@ -42,10 +42,13 @@ public class VariantTests : IDisposable
     [Fact]
     public void Theme7BetLinesPaySpinHelpAndLeave()
     {
-        using (var game = Start("credit=1000"))
+        using (var game = Start("credit=100"))
         {
             game.Type("wait 6", "click level7", "wait 3");
             Assert.Equal("lvl07", game.Host.Scene);
+            // 15 lines x bet 10 x both ways = 300 is more than the credit.
+            game.Type("click buttspin");
+            Assert.Equal("Not enough Credits!", Text(game, "GuiInfoline"));
             game.Type("click buttbet", "click buttline", "click buttpay", "wait 1");
             Assert.Equal("20", Text(game, "Guibet"));
             Assert.Equal("OFF", Text(game, "payindikator"));
@@ -60,6 +63,15 @@ public class VariantTests : IDisposable
             game.Type("click buttspin", "wait 8");
             Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
             Assert.Equal(credit - 1, PlayerPrefs.GetInt("credit"));
+            // Autospin spins again without a click until it is stopped (each spin forced to lose).
+            Capture(new[] { 1, 1, 1 }, new[] { 2, 2, 2 }, new[] { 3, 3, 3 });
+            game.Type("click buttautospin");
+            Assert.Equal("Stop\nAuto\nSpin", Text(game, "spinsmalltxt"));
+            game.Type("wait 4.5");
+            Capture(new[] { 1, 1, 1 }, new[] { 2, 2, 2 }, new[] { 3, 3, 3 });
+            game.Type("wait 1.5", "click buttautospin", "wait 6");
+            Assert.Equal("Auto\nSpin", Text(game, "spinsmalltxt"));
+            Assert.Equal(credit - 3, PlayerPrefs.GetInt("credit"));
             game.Type("click buttleave", "wait 1", "click buttleaveyes", "wait 3");
             Assert.Equal("mainmenu", game.Host.Scene);
             Assert.DoesNotContain(game.Screen, l => l.Contains("Exception"));
@@ -69,10 +81,13 @@ public class VariantTests : IDisposable
     [Fact]
     public void ZodiacBetLinesPaySpinHelpAndLeave()
     {
-        using (var game = Start())
+        using (var game = Start("credit=100"))
         {
             game.Type("wait 6", "click level3", "wait 3");
             Assert.Equal("lvl03", game.Host.Scene);
+            // 25 lines x bet 10 x both ways = 500 is more than the credit.
+            game.Type("click buttspin");
+            Assert.Equal("Not enough Credits!", Text(game, "GuiInfoline"));
             game.Type("click buttbet", "click buttline", "click buttpay", "wait 1");
             Assert.Equal("20", Text(game, "Guibet"));
             Assert.Equal("OFF", Text(game, "payindikator"));
@@ -88,7 +103,10 @@ public class VariantTests : IDisposable
             game.Type("click buttleave", "wait 1");
             Assert.Equal(credit - 1, PlayerPrefs.GetInt("credit"));
             Assert.Equal("Really leave?", Text(game, "headleavemenu"));
-            game.Type("click buttleaveno", "wait 1");
+            game.Type("click buttleaveno", "wait 1", "click buttautospin");
+            Assert.Equal("Stop\nAuto\nSpin", Text(game, "spinsmalltxt"));
+            game.Type("click buttautospin");
+            Assert.Equal("Auto\nSpin", Text(game, "spinsmalltxt"));
             Assert.DoesNotContain(game.Screen, l => l.Contains("Exception"));
         }
     }
