@@ -124,9 +124,6 @@ public static class Scenes
         // Theme 7's reels name a fourth reel (walze3_lvl07.walze4scr) and the 5-reel scatter check
         // (walze1_lvl07.scatter), used only with 5 reels; the scene holds them as its 5-reel sisters do.
         if (theme == 7) s.Add(typeof(walze4), typeof(ap));
-        // The line animations of themes 3 and 7 run stepsfinal frames before they hand on: the
-        // sheet's defaults (init.posy, movex, maxmovex, posyminus) walk 8 cells, 7 steps.
-        if (theme == 3 || theme == 7) s.Made.OfType<init>().First().stepsfinal = 7;
         if (theme == 3)
             s.Add(typeof(gamecontrol_zodiac), typeof(walze1_zod), typeof(walze2_zod), typeof(walze3_zod),
                 typeof(walze4_zod), typeof(walze5_zod), typeof(checklines5reels_zod), typeof(checkscatter_zod),
