@@ -116,17 +116,20 @@ public static class Scenes
             // A win's symbol animation: once through the 4 by 4 sprite sheet after its first tile.
             x.stepsfinal = x.uvAnimationTileX * x.uvAnimationTileY - 1;
         });
-        s.Add<odometer>("creditodo");
-        s.Add<odometer>("levelodo");
-        s.Add<odometer>("jackpotodo");
+        // Each odometer turns its own eight wheels (creditodo_stripe1 … 8, 1 = the ones); the
+        // jackpot fades the wheels of the jackpot odometer.
+        s.Add<odometer>("creditodo", Wheels);
+        s.Add<odometer>("levelodo", Wheels);
+        var jackpotodo = s.Add<odometer>("jackpotodo", Wheels);
         s.Add(typeof(initfeature), typeof(help), typeof(linemani), typeof(lightani), typeof(lightani_big),
-            typeof(shop), typeof(jackpot), typeof(gifttimer));
+            typeof(shop), typeof(gifttimer));
+        s.Add<jackpot>("jackpot", x =>
+        {
+            for (int n = 1; n <= 8; n++) typeof(jackpot).GetField("odostripe" + n).SetValue(x, typeof(odometer).GetField("odostripe" + n).GetValue(jackpotodo));
+        });
         // Theme 7's reels name a fourth reel (walze3_lvl07.walze4scr) and the 5-reel scatter check
         // (walze1_lvl07.scatter), used only with 5 reels; the scene holds them as its 5-reel sisters do.
         if (theme == 7) s.Add(typeof(walze4), typeof(ap));
-        // The line animations of themes 3 and 7 run stepsfinal frames before they hand on: the
-        // sheet's defaults (init.posy, movex, maxmovex, posyminus) walk 8 cells, 7 steps.
-        if (theme == 3 || theme == 7) s.Made.OfType<init>().First().stepsfinal = 7;
         if (theme == 3)
             s.Add(typeof(gamecontrol_zodiac), typeof(walze1_zod), typeof(walze2_zod), typeof(walze3_zod),
                 typeof(walze4_zod), typeof(walze5_zod), typeof(checklines5reels_zod), typeof(checkscatter_zod),
@@ -143,6 +146,8 @@ public static class Scenes
             s.Add(Type.GetType("feature" + theme + ", Game"));
             // playertouch reads the GUITexture on its own object.
             s.Add<playertouch>("playertouch").gameObject.AddComponent<GUITexture>();
+            // It is drawn at the left edge, centred in height: a touch there begins at that point.
+            GameObject.Find("playertouch").transform.position = new Vector3(32, Screen.height / 2, 0);
             // The crab's bonus: one waypoint for each of the 49 spots, each with its own reward text.
             if (theme == 8)
                 for (int n = 1; n <= 49; n++)
