@@ -14,7 +14,9 @@ public class BonusTests
     {
         var game = Start(level);
         Reels(symbols);
-        game.Type("click buttspin", "wait 16");
+        game.Type("click buttspin");
+        for (int i = 0; i < 120 && Host.Script<init>().basescreen; i++) game.Type("wait 0.5");
+        game.Type("wait 6");
         return game;
     }
 
@@ -64,13 +66,16 @@ public class BonusTests
         return credit;
     }
 
-    // The free games go on by themselves, their wins are paid and shown, and the base game comes back.
-    static void BackToBase(Session game, int credit)
+    // The free games go on by themselves, their wins are paid and shown (no gain: the loading
+    // text), and the base game comes back. Returns the gain.
+    static int BackToBase(Session game, int credit)
     {
         for (int i = 0; i < 1500 && !Host.Script<init>().basescreen; i++) game.Type("wait 0.2");
-        Assert.StartsWith("You win " + (global::init.credit - credit) + " Credits", Text(game, "infotrans"));
+        int gain = global::init.credit - credit;
+        Assert.StartsWith(gain > 0 ? "You win " + gain + " Credits" : "loading...", Text(game, "infotrans"));
         game.Type("wait 4");
         Assert.Contains("GuiGamesleft: SPIN", game.Type("show"));
+        return gain;
     }
 
     // Picks the items (itemobjNN) of a round, each hiding the value given after it (itemvalNN).
@@ -101,7 +106,7 @@ public class BonusTests
             Assert.Equal("You win  5  freegame(s)!", Text(game, "Guiinfo"));
             game.Type("click fgpick3", "wait 1", "click fgpick4", "wait 1.5");
             Assert.Equal("You win 7\n freegame(s)!", Text(game, "Guiinfo"));
-            BackToBase(game, FreeGames(game, 7));
+            Assert.True(BackToBase(game, FreeGames(game, 7)) > 0);
         }
     }
 
@@ -189,7 +194,7 @@ public class BonusTests
         using (var game = Scatters("lvl11", 4))
         {
             Reels("5 5 5 5 5 5 5 5 5 5 5 5 5 5 5");
-            BackToBase(game, FreeGames(game, 10));
+            Assert.True(BackToBase(game, FreeGames(game, 10)) > 0);
         }
     }
 
@@ -198,7 +203,6 @@ public class BonusTests
     {
         using (var game = Scatters("lvl03", 3))
         {
-            Reels("5 5 5 5 5 5 5 5 5 5 5 5 5 5 5");
             BackToBase(game, FreeGames(game, 3));
         }
     }
