@@ -24,7 +24,9 @@ public class BonusTests
     {
         var init = Host.Script<init>();
         init.capture = true;
+        // walze3's closing bounce clears capture while reels 4 and 5 still draw their symbols.
         var s = symbols.Split(' ').Select(int.Parse).ToArray();
+        if (s.Length == 15) init.reelbounce = false;
         for (int i = 0; i < s.Length; i++) typeof(init).GetField("w" + (i / 3 + 1) + "symb" + (i % 3 + 1)).SetValue(init, s[i]);
     }
 
@@ -37,8 +39,8 @@ public class BonusTests
         return game;
     }
 
-    // The 5-reel themes: the state ap.checkscatter (checkscatter_zod) leaves when SCATTERS start the
-    // round, and the transition it starts (a spin does not reach it yet there).
+    // The zodiac: the state checkscatter_zod leaves when SCATTERS start the round, and the transition
+    // it starts (its base game's spin does not start yet).
     static Session Scatters(string level, int scatters)
     {
         var game = Start(level);
@@ -49,9 +51,7 @@ public class BonusTests
         global::init.newwin = 0;
         global::init.freegames = scatters;
         var zod = Host.Script<transition_zod>();
-        var trans = Host.Script<transition>();
-        if (zod != null) zod.StartCoroutine(zod.base_to_feature1());
-        else trans.StartCoroutine(trans.base_to_feature1());
+        zod.StartCoroutine(zod.base_to_feature1());
         game.Type("wait 3");
         return game;
     }
@@ -110,10 +110,13 @@ public class BonusTests
         }
     }
 
+    // Five reels stopping on nothing that pays but three scatters (reels 1-3) or four (reels 1-4).
+    const string ThreeScatters = "0 3 4 0 6 7 0 2 3 4 5 6 7 8 2", FourScatters = "0 3 4 0 6 7 0 2 3 0 5 6 7 8 2";
+
     [Fact]
     public void Feature2ScrollsAddTheirValuesOnePickPerScatter()
     {
-        using (var game = Scatters("lvl02", 4))
+        using (var game = Spin("lvl02", FourScatters))
         {
             Pick(game, Host.Script<feature2>(), 1, 4, 5, 7, 7, 2, 9, 9);
             Assert.Equal("22", Text(game, "Guifreegames"));
@@ -125,7 +128,7 @@ public class BonusTests
     [Fact]
     public void Feature4PotsPickedPayTheRestAreRevealed()
     {
-        using (var game = Scatters("lvl04", 3))
+        using (var game = Spin("lvl04", ThreeScatters))
         {
             Pick(game, Host.Script<feature4>(), 1, 4, 3, 7, 5, 2);
             Assert.Equal("13", Text(game, "Guifreegames"));
@@ -137,7 +140,7 @@ public class BonusTests
     [Fact]
     public void Feature5ScarabsPickedAddTheirValues()
     {
-        using (var game = Scatters("lvl05", 3))
+        using (var game = Spin("lvl05", ThreeScatters))
         {
             Pick(game, Host.Script<feature5>(), 2, 4, 4, 7, 6, 2);
             Assert.Equal("Picks left: 0", Text(game, "Guipicksleft"));
@@ -150,7 +153,7 @@ public class BonusTests
     [Fact]
     public void Feature6TheLightStoppedOnPaysItsField()
     {
-        using (var game = Scatters("lvl06", 3))
+        using (var game = Spin("lvl06", ThreeScatters))
         {
             var f = Host.Script<feature6>();
             Assert.Equal("Remaining tries: 3", Text(game, "textspininfo"));
@@ -171,7 +174,7 @@ public class BonusTests
     [Fact]
     public void Feature8CrabPicksUpEachMarkerItReaches()
     {
-        using (var game = Scatters("lvl08", 3))
+        using (var game = Spin("lvl08", ThreeScatters))
         {
             var f = Host.Script<feature8>();
             Assert.Equal("Freegames: 3", Text(game, "freegames"));
@@ -191,9 +194,8 @@ public class BonusTests
     [Fact]
     public void Feature11FourScattersGiveTenFreeGamesPlayedBackToTheBaseGame()
     {
-        using (var game = Scatters("lvl11", 4))
+        using (var game = Spin("lvl11", FourScatters))
         {
-            Reels("5 5 5 5 5 5 5 5 5 5 5 5 5 5 5");
             Assert.True(BackToBase(game, FreeGames(game, 10)) > 0);
         }
     }
