@@ -13,21 +13,16 @@ public class BonusTests
     static Session Spin(string level, string symbols)
     {
         var game = Start(level);
-        Reels(symbols);
-        game.Type("click buttspin");
-        for (int i = 0; i < 120 && Host.Script<init>().basescreen; i++) game.Type("wait 0.5");
-        game.Type("wait 6");
-        return game;
-    }
-
-    static void Reels(string symbols)
-    {
         var init = Host.Script<init>();
         init.capture = true;
-        // walze3's closing bounce clears capture while reels 4 and 5 still draw their symbols.
         var s = symbols.Split(' ').Select(int.Parse).ToArray();
+        // walze3's closing bounce clears capture while reels 4 and 5 still draw their symbols.
         if (s.Length == 15) init.reelbounce = false;
         for (int i = 0; i < s.Length; i++) typeof(init).GetField("w" + (i / 3 + 1) + "symb" + (i % 3 + 1)).SetValue(init, s[i]);
+        game.Type("click buttspin");
+        for (int i = 0; i < 120 && init.basescreen; i++) game.Type("wait 0.5");
+        game.Type("wait 6");
+        return game;
     }
 
     static Session Start(string level)
