@@ -1564,7 +1564,7 @@ public partial class checklines5reels : MonoBehaviour
                 }
             }
 
-            // Three wilds, then a 4 in symb2. Adds 25 here, and a matching symb1 adds 5 more.
+            // Three wilds, then a 4 in symb2. Adds 15 here, and a matching symb1 adds 5 more.
             if (symb5val == 0 && symb4val == 0 && symb3val == 0 && symb2val == 4)
             {
                 initscript.linecheck = 101;
@@ -1573,7 +1573,7 @@ public partial class checklines5reels : MonoBehaviour
                 symb3.renderer.material = initscript.symbwildspriteMaterial;
                 symb2.renderer.material = initscript.symb4spriteMaterial;
                 initscript.wline1 = 1;
-                init.newwin = init.newwin + 25;
+                init.newwin = init.newwin + 15;
 
                 StartCoroutine(Aniw5p2());
                 StartCoroutine(Aniw4p2());

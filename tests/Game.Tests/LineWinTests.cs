@@ -126,8 +126,9 @@ public class LineWinTests
         }
     }
 
-    // Five reels, line 1 left to right: three, four and five of each symbol; three wilds then a
-    // symbol pay the four-long win at once and, after the line animation, the wild pay of checksymb0l1.
+    // Five reels, line 1: three, four and five of each symbol, left to right and (three, four) right
+    // to left; three wilds then a symbol pay the four-long win at once and, after the line
+    // animation, the wild pay of checksymb0l1.
     [Fact]
     public void FiveReelLinePaysPerSymbolAndLength()
     {
@@ -154,6 +155,17 @@ public class LineWinTests
                 Assert.Equal(five[s - 1], PayLine1(check));
                 Stop(p(s), p(s), p(other), p(s), p(s));
                 Assert.Equal(0, PayLine1(check));
+                Stop(p(0), p(0), p(0), p(s), p(other));
+                Assert.Equal(four[s - 1], PayLine1(check));
+                // The same lines read from the right.
+                init.paysides = 2;
+                Stop(p(s), p(other), p(s), p(0), p(s));
+                Assert.Equal(three[s - 1], PayLine1(check));
+                Stop(p(other), p(0), p(s), p(s), p(s));
+                Assert.Equal(four[s - 1], PayLine1(check));
+                Stop(p(other), p(s), p(0), p(0), p(0));
+                Assert.Equal(four[s - 1], PayLine1(check));
+                init.paysides = 1;
             }
         }
     }
