@@ -73,7 +73,7 @@ public class LineWinTests
             Assert.Contains(pay, info);
             game.Type("wait 6");
             Assert.False(Host.Script<init>().basescreen);
-            Assert.True(Host.Script<transition>().featurecam.enabled);
+            Assert.False(Host.Script<transition>().basecam.enabled);
         }
     }
 
