@@ -16,6 +16,8 @@ public class LineWinTests
     {
         var i = Host.Script<init>();
         i.capture = true;
+        // walze3's closing bounce clears capture while reels 4 and 5 still draw their symbols.
+        if (reels.Length == 5) i.reelbounce = false;
         for (int r = 0; r < reels.Length; r++)
             for (int p = 0; p < 3; p++)
                 typeof(init).GetField("w" + (r + 1) + "symb" + (p + 1)).SetValue(i, reels[r][p]);
