@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -27,15 +26,16 @@ public class BonusTests
 
     static Session Start(string level)
     {
-        var prefs = Path.GetTempFileName();
-        File.WriteAllText(prefs, "language=1\ncredit=1000\n");
-        var game = new Session(prefs, level);
+        var game = new Session(null, level);
+        PlayerPrefs.SetInt("language", 1);
+        PlayerPrefs.SetInt("credit", 1000);
+        game.Host.Load(level);
         game.Type("wait 1");
         return game;
     }
 
     // The zodiac: the state checkscatter_zod leaves when SCATTERS start the round, and the transition
-    // it starts (its base game's spin does not start yet).
+    // it starts (the zodiac's reels take few of the preset symbols, so a set spin does not land them).
     static Session Scatters(string level, int scatters)
     {
         var game = Start(level);
