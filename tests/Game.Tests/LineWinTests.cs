@@ -239,7 +239,9 @@ public class LineWinTests
             game.Type("wait 3");
             Assert.False(i.basescreen);
             Capture(level == "level1" ? Win3 : Win5);
-            game.Type("click buttspin", "wait 5");
+            // The first free game is used up as its spin ends; the next (random) one may end soon after.
+            game.Type("click buttspin");
+            for (int n = 0; n < 100 && init.freegames == 3; n++) game.Type("wait 0.1");
             Assert.Equal(2, init.freegames);
             var screen = game.Type("wait 30", "show infotrans");
             Assert.True(i.basescreen);
