@@ -40,7 +40,10 @@ public class MenuTests
             Assert.Contains("rotation (36.0,", Show(game, "levelodo_stripe1"));  // level 1
             Assert.Contains("rotation (36.0,", Show(game, "creditodo_stripe6")); // the 1 of 100000
             Assert.Contains("position (0.0, 363.0,", Show(game, "logo"));        // dropped from 575 and bounced
-            Assert.Contains(Enumerable.Range(1, 84), n => Show(game, "vegaslight" + n).Contains("material light_on"));
+            // The lights chase; a blink pattern (picked at random) may be in a dark 0.2 s step.
+            int lit = 0;
+            for (int t = 0; t < 8 && lit == 0; t++, game.Type("wait 0.05")) lit = Enumerable.Range(1, 84).Count(n => Show(game, "vegaslight" + n).Contains("material light_on"));
+            Assert.True(lit > 0);
         }
     }
 
