@@ -239,7 +239,8 @@ public class LineWinTests
             game.Type("wait 3");
             Assert.False(i.basescreen);
             Capture(level == "level1" ? Win3 : Win5);
-            // The first free game is used up as its spin ends; the next (random) one may end soon after.
+            // The first free game is used up 1.5 s after its spin; a random next spin that lands
+            // scatters uses up its own as it stops, which may come before 5 s.
             game.Type("click buttspin");
             for (int n = 0; n < 100 && init.freegames == 3; n++) game.Type("wait 0.1");
             Assert.Equal(2, init.freegames);
