@@ -69,7 +69,7 @@ public partial class checklines5reels
 		for (int reel = 0; reel < 5; reel++)
 			for (int row = 0; row < 3; row++)
 				if (pieces[reel] == rows[reel, row]) reels[reel].renderer.material = lights[row];
-		for (int k = 0; k < lines.Length; k++) setlinealpha(lines[k], k + 1 == currentline ? 1 : 0);
+		for (int k = 0; k < lines.Length; k++) uvanimation.setlinealpha(lines[k], k + 1 == currentline ? 1 : 0);
 		aniline = 1;
 		IEnumerator<WaitForSeconds> steps = uvanimation.run(initscript, symb3);
 		while (steps.MoveNext()) yield return steps.Current;
@@ -90,7 +90,7 @@ public partial class checklines5reels
 			else
 			{
 				foreach (GameObject reel in reels) reel.renderer.material = linetransMat;
-				foreach (GameObject line in lines) setlinealpha(line, 1);
+				foreach (GameObject line in lines) uvanimation.setlinealpha(line, 1);
 				StartCoroutine_Auto(scatter.checkscatter());
 			}
 		}
@@ -100,12 +100,5 @@ public partial class checklines5reels
 			if (initscript.lineside == 1) checksymb0l1();
 			if (initscript.lineside == 2) checksymb0l1rtl();
 		}
-	}
-
-	static void setlinealpha(GameObject line, float alpha)
-	{
-		Color color = line.renderer.material.color;
-		color.a = alpha;
-		line.renderer.material.color = color;
 	}
 }

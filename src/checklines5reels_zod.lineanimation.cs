@@ -16,7 +16,7 @@ public partial class checklines5reels_zod
 			wl_line10, wl_line11, wl_line12, wl_line13, wl_line14, wl_line15, wl_line16, wl_line17,
 			wl_line18, wl_line19, wl_line20, wl_line21, wl_line22, wl_line23, wl_line24, wl_line25 };
 		// show only the current win line, and the row it takes on each reel
-		for (int k = 0; k < lines.Length; k++) setlinealpha(lines[k], k + 1 == currentline ? 1 : 0);
+		for (int k = 0; k < lines.Length; k++) uvanimation.setlinealpha(lines[k], k + 1 == currentline ? 1 : 0);
 		transreel1.renderer.material = poslight(symb1, initscript.w1p1, initscript.w1p2);
 		transreel2.renderer.material = poslight(symb2, initscript.w2p1, initscript.w2p2);
 		transreel3.renderer.material = poslight(symb3, initscript.w3p1, initscript.w3p2);
@@ -46,7 +46,7 @@ public partial class checklines5reels_zod
 			transreel3.renderer.material = linetransMat;
 			transreel4.renderer.material = linetransMat;
 			transreel5.renderer.material = linetransMat;
-			foreach (GameObject line in lines) setlinealpha(line, 1);
+			foreach (GameObject line in lines) uvanimation.setlinealpha(line, 1);
 			StartCoroutine(scatter.checkscatter());
 		}
 	}
@@ -54,12 +54,5 @@ public partial class checklines5reels_zod
 	Material poslight(GameObject symb, GameObject p1, GameObject p2)
 	{
 		return symb == p1 ? pos1light : symb == p2 ? pos2light : pos3light;
-	}
-
-	static void setlinealpha(GameObject line, float alpha)
-	{
-		Color color = line.renderer.material.color;
-		color.a = alpha;
-		line.renderer.material.color = color;
 	}
 }

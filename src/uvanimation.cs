@@ -31,4 +31,12 @@ public static class uvanimation
 			yield return new WaitForSeconds(0.03f);
 		}
 	}
+
+	// Shows (1) or hides (0) a win line, as the line animations do for the won line and the rest.
+	public static void setlinealpha(GameObject line, float alpha)
+	{
+		Color color = line.renderer.material.color;
+		color.a = alpha;
+		line.renderer.material.color = color;
+	}
 }

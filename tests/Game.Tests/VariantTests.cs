@@ -39,25 +39,32 @@ public class VariantTests : IDisposable
         i.w3symb1 = reel3[0]; i.w3symb2 = reel3[1]; i.w3symb3 = reel3[2];
     }
 
+    // From the menu into the level: a spin above the credit is refused; bet, line and pay change
+    // the total; with help open the spin is blocked; maxbet twice gives the minimum.
+    static void RefusedSpinControlsAndHelp(Session game, string button, string scene)
+    {
+        game.Type("wait 6", "click " + button, "wait 3");
+        Assert.Equal(scene, game.Host.Scene);
+        game.Type("click buttspin");
+        Assert.Equal("Not enough Credits!", Text(game, "GuiInfoline"));
+        game.Type("click buttbet", "click buttline", "click buttpay", "wait 1");
+        Assert.Equal("20", Text(game, "Guibet"));
+        Assert.Equal("OFF", Text(game, "payindikator"));
+        Assert.Equal((int.Parse(Text(game, "Guilines")) * 20).ToString(), Text(game, "Guibetmax"));
+        game.Type("click buttpaytable", "wait 1", "click buttspin", "wait 1");
+        Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
+        game.Type("click butthelpgo", "wait 1", "click buttmaxbet", "click buttmaxbet", "wait 1");
+        Assert.Equal("1", Text(game, "Guibetmax"));
+    }
+
     [Fact]
     public void Theme7BetLinesPaySpinHelpAndLeave()
     {
         using (var game = Start("credit=100"))
         {
-            game.Type("wait 6", "click level7", "wait 3");
-            Assert.Equal("lvl07", game.Host.Scene);
             // 15 lines x bet 10 x both ways = 300 is more than the credit.
-            game.Type("click buttspin");
-            Assert.Equal("Not enough Credits!", Text(game, "GuiInfoline"));
-            game.Type("click buttbet", "click buttline", "click buttpay", "wait 1");
-            Assert.Equal("20", Text(game, "Guibet"));
-            Assert.Equal("OFF", Text(game, "payindikator"));
-            Assert.Equal((int.Parse(Text(game, "Guilines")) * 20).ToString(), Text(game, "Guibetmax"));
-            // Help open: the spin is blocked; closed: a losing spin takes the bet.
-            game.Type("click buttpaytable", "wait 1", "click buttspin", "wait 1");
-            Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
-            game.Type("click butthelpgo", "wait 1", "click buttmaxbet", "click buttmaxbet", "wait 1");
-            Assert.Equal("1", Text(game, "Guibetmax"));
+            RefusedSpinControlsAndHelp(game, "level7", "lvl07");
+            // Closed help: a losing spin takes the bet.
             int credit = PlayerPrefs.GetInt("credit");
             Capture(new[] { 1, 1, 1 }, new[] { 2, 2, 2 }, new[] { 3, 3, 3 });
             game.Type("click buttspin", "wait 8");
@@ -83,19 +90,8 @@ public class VariantTests : IDisposable
     {
         using (var game = Start("credit=100"))
         {
-            game.Type("wait 6", "click level3", "wait 3");
-            Assert.Equal("lvl03", game.Host.Scene);
             // 25 lines x bet 10 x both ways = 500 is more than the credit.
-            game.Type("click buttspin");
-            Assert.Equal("Not enough Credits!", Text(game, "GuiInfoline"));
-            game.Type("click buttbet", "click buttline", "click buttpay", "wait 1");
-            Assert.Equal("20", Text(game, "Guibet"));
-            Assert.Equal("OFF", Text(game, "payindikator"));
-            Assert.Equal((int.Parse(Text(game, "Guilines")) * 20).ToString(), Text(game, "Guibetmax"));
-            game.Type("click buttpaytable", "wait 1", "click buttspin", "wait 1");
-            Assert.Equal("Push SPIN Button!", Text(game, "GuiInfoline"));
-            game.Type("click butthelpgo", "wait 1", "click buttmaxbet", "click buttmaxbet", "wait 1");
-            Assert.Equal("1", Text(game, "Guibetmax"));
+            RefusedSpinControlsAndHelp(game, "level3", "lvl03");
             // The bet leaves the credit as the reels start; leaving then saves it.
             int credit = PlayerPrefs.GetInt("credit");
             game.Type("click buttspin", "wait 0.5");
