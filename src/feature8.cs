@@ -2003,15 +2003,15 @@ public class feature8 : MonoBehaviour {
 			
 			if (nextpos == 1)
 			{
-				if (pos25picked == false)
+				if (pos09picked == false)
 				{
 					targx = 0;
 					targy = 2;
 
 					StartCoroutine(movetonext());
 
-					newpos = 25;
-					pos25picked = true;
+					newpos = 9;
+					pos09picked = true;
 				}
 				else
 				{

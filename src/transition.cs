@@ -910,8 +910,8 @@ public class transition : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Final reveal after free spins. It clears intransition, and the win lines are set again only
-	/// on scenes past 2.
+	/// Final reveal after free spins. It clears intransition and gamerun, and the win lines are set
+	/// again only on scenes past 2.
 	/// </summary>
 	public virtual IEnumerator free_to_base2()
 	{
@@ -940,6 +940,7 @@ public class transition : MonoBehaviour
 			{
 				transitioncam.enabled = false;
 				intransition = false;
+				initscript.gamerun = 0;
 				// Scenes 2 and below skip setwinlines.
 				if (initscript.currentscene > 2)
 				{
@@ -1675,6 +1676,7 @@ public class transition : MonoBehaviour
 			{
 				transitioncam.enabled = false;
 				intransition = false;
+				initscript.gamerun = 0;
 				if (initscript.currentscene > 2)
 				{
 					linescript.setwinlines();

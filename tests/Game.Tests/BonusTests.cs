@@ -12,16 +12,22 @@ public class BonusTests
     static Session Spin(string level, string symbols)
     {
         var game = Start(level);
+        Preset(symbols);
+        game.Type("click buttspin");
+        for (int i = 0; i < 120 && Host.Script<init>().basescreen; i++) game.Type("wait 0.5");
+        game.Type("wait 6");
+        return game;
+    }
+
+    // The next spin stops on SYMBOLS.
+    static void Preset(string symbols)
+    {
         var init = Host.Script<init>();
         init.capture = true;
         var s = symbols.Split(' ').Select(int.Parse).ToArray();
         // walze3's closing bounce clears capture while reels 4 and 5 still draw their symbols.
         if (s.Length == 15) init.reelbounce = false;
         for (int i = 0; i < s.Length; i++) typeof(init).GetField("w" + (i / 3 + 1) + "symb" + (i % 3 + 1)).SetValue(init, s[i]);
-        game.Type("click buttspin");
-        for (int i = 0; i < 120 && init.basescreen; i++) game.Type("wait 0.5");
-        game.Type("wait 6");
-        return game;
     }
 
     static Session Start(string level)
@@ -92,7 +98,7 @@ public class BonusTests
     [Fact]
     public void Feature1PairPaysItsFreeGamesAndTwoDamagesEndTheRound()
     {
-        using (var game = Spin("lvl01", "0 1 2 3 4 5 6 7 0"))
+        using (var game = Spin("lvl01", TwoScatters3Reels))
         {
             Assert.Equal("Find pairs of symbols!", Text(game, "Guiinfo"));
             var f = Host.Script<feature1>();
@@ -186,6 +192,26 @@ public class BonusTests
         }
     }
 
+    // Spot 24's move up (its other neighbours visited) ends on spot 9, one ring in, and pays its marker.
+    [Fact]
+    public void Feature8CrabFromSpot24UpPicksUpMarker9()
+    {
+        using (var game = Spin("lvl08", ThreeScatters))
+        {
+            var f = Host.Script<feature8>();
+            var markers = Host.Behaviours().OfType<waypoints>().ToDictionary(w => w.mynr);
+            f.position = 24;
+            f.wanderer.transform.position = markers[24].itmytext.transform.position;
+            f.pos01picked = f.pos23picked = f.pos47picked = true;
+            // Standing on spot 24 picks up its marker first.
+            game.Type("wait 0.1");
+            int won = global::init.freegames;
+            game.Type("click wanderer", "wait 1");
+            Assert.Equal(9, f.position);
+            Assert.Equal("Freegames: " + (won + markers[9].myval), Text(game, "freegames"));
+        }
+    }
+
     [Fact]
     public void Feature11FourScattersGiveTenFreeGamesPlayedBackToTheBaseGame()
     {
@@ -194,6 +220,31 @@ public class BonusTests
             Assert.True(BackToBase(game, FreeGames(game, 10)) > 0);
         }
     }
+
+    // A round's last free game lands scatters (their pay marks the game busy): the base game that
+    // comes back takes the player's bet and spin.
+    [Theory]
+    [InlineData("lvl01", TwoScatters3Reels)]
+    [InlineData("lvl02", ThreeScatters)]
+    public void LastFreeGameLandingScattersGivesBackTheBaseGame(string level, string symbols)
+    {
+        using (var game = Start(level))
+        {
+            // What base_to_feature1 and the round leave: the credit before it and one free game.
+            global::init.freegames = 1;
+            var trans = Host.Script<transition>();
+            trans.tempcredit = global::init.credit;
+            trans.StartCoroutine(trans.feature_to_free1());
+            Preset(symbols);
+            Assert.True(BackToBase(game, FreeGames(game, 1)) > 0);
+            int bet = global::init.bet, credit = global::init.credit;
+            game.Type("click buttbet", "click buttspin", "wait 0.1");
+            Assert.NotEqual(bet, global::init.bet);
+            Assert.Equal(credit - global::init.totbet, global::init.credit);
+        }
+    }
+
+    const string TwoScatters3Reels = "0 1 2 3 4 5 6 7 0";
 
     [Fact]
     public void Feature3ZodiacGoesStraightIntoItsFreeGames()
