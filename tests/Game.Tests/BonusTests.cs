@@ -226,6 +226,7 @@ public class BonusTests
     [Theory]
     [InlineData("lvl01", TwoScatters3Reels)]
     [InlineData("lvl02", ThreeScatters)]
+    [InlineData("lvl07", "0 1 2 0 4 5 6 7 0")]
     public void LastFreeGameLandingScattersGivesBackTheBaseGame(string level, string symbols)
     {
         using (var game = Start(level))
@@ -234,7 +235,7 @@ public class BonusTests
             global::init.freegames = 1;
             var trans = Host.Script<transition>();
             trans.tempcredit = global::init.credit;
-            trans.StartCoroutine(trans.feature_to_free1());
+            trans.StartCoroutine(level == "lvl07" ? trans.feature_to_free1_7() : trans.feature_to_free1());
             Preset(symbols);
             Assert.True(BackToBase(game, FreeGames(game, 1)) > 0);
             int bet = global::init.bet, credit = global::init.credit;
