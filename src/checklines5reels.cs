@@ -222,9 +222,6 @@ public partial class checklines5reels : MonoBehaviour {
 		init.newwin = init.newwin * init.bet;
 		init.credit = init.credit + init.newwin;
 		init.score = init.score + init.newwin;
-		// levelpercent is raised by newwin here and again further down, so each line win counts
-		// twice toward level progress; e.g. a scaled win of 15 adds 30 to levelpercent.
-		initscript.levelpercent = initscript.levelpercent + init.newwin;
 		// sidepay selects the direction text: 2 means right to left, 1 means left to right. Any
 		// other value leaves the info line text unchanged.
 		if(sidepay == 2) initscript.GuiInfoline.text = line_strg + line_nr_strg + win_strgrtl + init.newwin;
@@ -234,8 +231,8 @@ public partial class checklines5reels : MonoBehaviour {
 		creditodo.value = init.credit;
 		creditodo.inkrement_odometer(); 
 		initscript.levelpercent = initscript.levelpercent + init.newwin;
-		// checklevel runs as a coroutine and is started after both levelpercent additions, so it
-		// sees the full increase.
+		// checklevel runs as a coroutine and is started after the levelpercent addition, so it
+		// sees the increase.
 		StartCoroutine_Auto(contrscr.checklevel());
 		// Only levelpercent is written to PlayerPrefs here; credit and score are not saved by this
 		// method.

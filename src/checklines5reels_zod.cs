@@ -188,7 +188,6 @@ public partial class checklines5reels_zod : MonoBehaviour {
 	init.newwin = init.newwin * init.bet;
 	init.credit += init.newwin;
 	init.score += init.newwin;
-	initscript.levelpercent += init.newwin;
 	
 
 	// rows win right to left
