@@ -572,12 +572,13 @@ public class doubleup_lvl07 : MonoBehaviour
         trynr = trynr + 1;
         AudioSource.PlayClipAtPoint(swipesnd, playercamera.transform.position, initscript.volume);
         // Ten frames of 18 degrees turn the card axis 180 degrees to show its face. The result is
-        // judged only on the last step, after the face is visible.
+        // judged only on the last step, after the face is visible, and not once a collect or an
+        // earlier card has settled the round (trynr 5 or 10).
         while (steps < 10)
         {
             steps++;
             axisdummy.transform.Rotate(0, 18, 0);
-            if (steps == 10)
+            if (steps == 10 && trynr < 5)
             {
                 // Bet red, drew black, so the amount is lost. Exactly one of the four checks
                 // matches for any card from 1 to 52 and a bet of 26 or 27.
