@@ -695,12 +695,13 @@ public class doubleup : MonoBehaviour
 		trynr++;
 		AudioSource.PlayClipAtPoint(swipesnd, playercamera.transform.position, initscript.volume);
 		// Ten frames of 18 degrees make a 180 degree flip, and the result is judged only on the
-		// last frame, when the face is showing.
+		// last frame, when the face is showing, and not once a collect or an earlier card has
+		// settled the round (trynr 5 or 10).
 		while (steps < 10)
 		{
 			steps++;
 			axisdummy.transform.Rotate(0, 18, 0);
-			if (steps == 10)
+			if (steps == 10 && trynr < 5)
 			{
 				// A black card (1..26) loses when red was chosen.
 				if (choosencard >= 1 && choosencard <= 26 && choosencol == 27)

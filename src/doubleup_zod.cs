@@ -579,12 +579,13 @@ public class doubleup_zod : MonoBehaviour
 		trynr++;
 		AudioSource.PlayClipAtPoint(swipesnd, playercamera.transform.position, initscript.volume);
 		// The card turns 18 degrees per frame over 10 frames, 180 degrees in all. The result is
-		// judged only on the last frame, once the face is showing.
+		// judged only on the last frame, once the face is showing, and not once a collect or an
+		// earlier card has settled the round (trynr 5 or 10).
 		while (steps < 10)
 		{
 			steps++;
 			axisdummy.transform.Rotate(0, 18, 0);
-			if (steps == 10)
+			if (steps == 10 && trynr < 5)
 			{
 				// Cards 1 to 26 are the kreuz and pique faces, so they count as black. Cards 27 to
 				// 52 are the karo and herz faces and count as red. choosencol 27 is the Red button
