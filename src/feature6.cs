@@ -756,16 +756,19 @@ public class feature6 : MonoBehaviour
 	public virtual IEnumerator lightmove()
 	{
 		this.textspeech.text = this.stopbuttstrg;
-		// A nonzero init.helpaktiv also ends the loop. In that case playspin is still true, so
-		// lightstop is not started and the light stays where it is.
-		while (this.playspin && init.helpaktiv == 0)
+		// While init.helpaktiv is nonzero the light stays where it is, and it moves on again once
+		// help is closed.
+		while (this.playspin)
 		{
-			this.poslight = ((int)(this.poslight + 1));
-			if (this.poslight > 12)
+			if (init.helpaktiv == 0)
 			{
-				this.poslight = 1;
+				this.poslight = ((int)(this.poslight + 1));
+				if (this.poslight > 12)
+				{
+					this.poslight = 1;
+				}
+				this.setposlight();
 			}
-			this.setposlight();
 			yield return new WaitForSeconds(0.02f);
 		}
 		if (!this.playspin)
