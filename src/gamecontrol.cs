@@ -583,9 +583,16 @@ public class gamecontrol : MonoBehaviour
     //=====================================================================================
     public virtual void nextlvlcome()
     {
-	    // Only the header text is set here. The leave buttons' renderers and colliders are not
-	    // enabled in this method.
+	    // Sets the header text and shows the yes and no buttons so that nextlevelbuttons can
+	    // detect a click on them.
 	    headleavemenu.text = "Go to" + nextlvlstrg + "?";
+	    headleavemenu.renderer.enabled = true;
+	    buttleaveno.renderer.enabled = true;
+	    buttleaveyes.renderer.enabled = true;
+	    buttleavenotxt.renderer.enabled = true;
+	    buttleaveyestxt.renderer.enabled = true;
+	    buttleaveno.collider.enabled = true;
+	    buttleaveyes.collider.enabled = true;
 	    gameisover = true;
 	    StartCoroutine(nextlevelbuttons());
 	    playercamera.enabled = true;
@@ -594,6 +601,13 @@ public class gamecontrol : MonoBehaviour
     public virtual IEnumerator nextlvlgo()
     {
 	    yield return new WaitForSeconds(0.2f);
+	    headleavemenu.renderer.enabled = false;
+	    buttleaveno.renderer.enabled = false;
+	    buttleaveyes.renderer.enabled = false;
+	    buttleavenotxt.renderer.enabled = false;
+	    buttleaveyestxt.renderer.enabled = false;
+	    buttleaveno.collider.enabled = false;
+	    buttleaveyes.collider.enabled = false;
 	    playercamera.enabled = false;
 	    gameisover = false;
 	    StartCoroutine(basegamebuttons());
@@ -1484,7 +1498,7 @@ public class gamecontrol : MonoBehaviour
 	    }
 	    // Inserting at a rank shifts every lower entry down by one, and the old rank 5 is dropped.
 	    // Only the ranks that changed are written back.
-	    if (score >= rank1val) {
+	    if (init.score >= rank1val) {
 		    rank5val = rank4val;
 		    rank5name = rank4name;
 		    rank4val = rank3val;
@@ -1494,7 +1508,7 @@ public class gamecontrol : MonoBehaviour
 		    rank2val = rank1val;
 		    rank2name = rank1name;
 		    // The stored name comes from playername, which this class never sets.
-		    rank1val = score;
+		    rank1val = init.score;
 		    rank1name = playername;
 		    PlayerPrefs.SetInt("valrank5",rank5val);
 		    PlayerPrefs.SetString("savname5",rank5name);
@@ -1508,14 +1522,14 @@ public class gamecontrol : MonoBehaviour
 		    PlayerPrefs.SetString("savname1",rank1name);
 		    PlayerPrefs.Save();
 	    }
-	    else if (score < rank1val && init.score >= rank2val) {
+	    else if (init.score < rank1val && init.score >= rank2val) {
 		    rank5val = rank4val;
 		    rank5name = rank4name;
 		    rank4val = rank3val;
 		    rank4name = rank3name;
 		    rank3val = rank2val;
 		    rank3name = rank2name;
-		    rank2val = score;
+		    rank2val = init.score;
 		    rank2name = playername;
 		    PlayerPrefs.SetInt("valrank5",rank5val);
 		    PlayerPrefs.SetString("savname5",rank5name);
@@ -1527,13 +1541,13 @@ public class gamecontrol : MonoBehaviour
 		    PlayerPrefs.SetString("savname2",rank2name);
 		    PlayerPrefs.Save();
 	    }
-	    else if (score < rank2val && init.score >= rank3val) {
+	    else if (init.score < rank2val && init.score >= rank3val) {
 		    rank5val = rank4val;
 		    rank5name = rank4name;
 		    rank4val = rank3val;
 		    rank4name = rank3name;
 		    rank3name = playername;
-		    rank3val = score;
+		    rank3val = init.score;
 		    PlayerPrefs.SetInt("valrank5",rank5val);
 		    PlayerPrefs.SetString("savname5",rank5name);
 		    PlayerPrefs.SetInt("valrank4",rank4val);
@@ -1542,10 +1556,10 @@ public class gamecontrol : MonoBehaviour
 		    PlayerPrefs.SetString("savname3",rank3name);
 		    PlayerPrefs.Save();
 	    }
-	    else if (score < rank3val && init.score >= rank4val) {
+	    else if (init.score < rank3val && init.score >= rank4val) {
 		    rank5val = rank4val;
 		    rank5name = rank4name;
-		    rank4val = score;
+		    rank4val = init.score;
 		    rank4name = playername;
 		    PlayerPrefs.SetInt("valrank5",rank5val);
 		    PlayerPrefs.SetString("savname5",rank5name);
@@ -1553,9 +1567,9 @@ public class gamecontrol : MonoBehaviour
 		    PlayerPrefs.SetString("savname4",rank4name);
 		    PlayerPrefs.Save();
 	    }
-	    else if (score < rank4val && init.score >= rank5val)
+	    else if (init.score < rank4val && init.score >= rank5val)
 	    {
-		    rank5val = score;
+		    rank5val = init.score;
 		    rank5name = playername;
 		    PlayerPrefs.SetInt("valrank5",rank5val);
 		    PlayerPrefs.SetString("savname5",rank5name);
