@@ -1704,6 +1704,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		// missing entry counts as "No Name" with 0. A qualifying score is inserted at its rank and
 		// the lower entries shift down one place, which drops the old rank 5. Only the changed
 		// ranks are rewritten.
+		this.score = init.score;
 		bool flag21 = this.score >= this.rank1val;
 		// A tie with rank 1 goes on top and pushes the old leader down.
 		bool flag22 = flag21;
