@@ -1631,6 +1631,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
         else this.rank5name = "No Name";
         if (UnityEngine.PlayerPrefs.HasKey("valrank5")) this.rank5val = UnityEngine.PlayerPrefs.GetInt("valrank5");
         else this.rank5val = 0;
+        this.score = init.score;
         // A tie with rank 1 counts as a new first place, so equal scores go above older entries.
         if (this.score >= this.rank1val)
         {
@@ -1660,7 +1661,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (this.score < this.rank1val && init.score >= this.rank2val)
+            if (this.score < this.rank1val && this.score >= this.rank2val)
             {
                 this.rank5val = this.rank4val;
                 this.rank5name = this.rank4name;
@@ -1682,7 +1683,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
             }
             else
             {
-                if (this.score < this.rank2val && init.score >= this.rank3val)
+                if (this.score < this.rank2val && this.score >= this.rank3val)
                 {
                     this.rank5val = this.rank4val;
                     this.rank5name = this.rank4name;
@@ -1700,7 +1701,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (this.score < this.rank3val && init.score >= this.rank4val)
+                    if (this.score < this.rank3val && this.score >= this.rank4val)
                     {
                         this.rank5val = this.rank4val;
                         this.rank5name = this.rank4name;
@@ -1714,7 +1715,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (this.score < this.rank4val && init.score >= this.rank5val)
+                        if (this.score < this.rank4val && this.score >= this.rank5val)
                         {
                             this.rank5val = this.score;
                             this.rank5name = this.playername;
