@@ -791,9 +791,8 @@ public class linemani : MonoBehaviour
 			{
 				wl16.renderer.material = wl16lightMaterial;
 			}
-			// In this method, lines 2 to 25 are dimmed only inside the maxnrwlines > 15 block.
-			// With a 15-line maximum, wrapping back to 1 leaves lines 2 to 15 with the material
-			// they had before.
+			// In this method, lines 2 to 15 are dimmed in every layout and lines 16 to 25 only
+			// inside the maxnrwlines > 15 block.
 			if (initscript.maxnrwlines > 15)
 			{
 				if (init.nrwlines > 16)
@@ -832,64 +831,67 @@ public class linemani : MonoBehaviour
 				{
 					wl25.renderer.material = wl25lightMaterial;
 				}
-				// Line k is dimmed when the count is below k. Together with the light checks
-				// above, each line from 2 to 25 gets exactly one material.
-				if (init.nrwlines < 2)
-				{
-					wl02.renderer.material = wl02inaktMaterial;
-				}
-				if (init.nrwlines < 3)
-				{
-					wl03.renderer.material = wl03inaktMaterial;
-				}
-				if (init.nrwlines < 4)
-				{
-					wl04.renderer.material = wl04inaktMaterial;
-				}
-				if (init.nrwlines < 5)
-				{
-					wl05.renderer.material = wl05inaktMaterial;
-				}
-				if (init.nrwlines < 6)
-				{
-					wl06.renderer.material = wl06inaktMaterial;
-				}
-				if (init.nrwlines < 7)
-				{
-					wl07.renderer.material = wl07inaktMaterial;
-				}
-				if (init.nrwlines < 8)
-				{
-					wl08.renderer.material = wl08inaktMaterial;
-				}
-				if (init.nrwlines < 9)
-				{
-					wl09.renderer.material = wl09inaktMaterial;
-				}
-				if (init.nrwlines < 10)
-				{
-					wl10.renderer.material = wl10inaktMaterial;
-				}
-				if (init.nrwlines < 11)
-				{
-					wl11.renderer.material = wl11inaktMaterial;
-				}
-				if (init.nrwlines < 12)
-				{
-					wl12.renderer.material = wl12inaktMaterial;
-				}
-				if (init.nrwlines < 13)
-				{
-					wl13.renderer.material = wl13inaktMaterial;
-				}
-				if (init.nrwlines < 14)
-				{
-					wl14.renderer.material = wl14inaktMaterial;
-				}
-				if (init.nrwlines < 15)
-				{
-					wl15.renderer.material = wl15inaktMaterial;
-				}
+			}
+			// Line k is dimmed when the count is below k. Together with the light checks
+			// above, each line from 2 to 25 gets exactly one material.
+			if (init.nrwlines < 2)
+			{
+				wl02.renderer.material = wl02inaktMaterial;
+			}
+			if (init.nrwlines < 3)
+			{
+				wl03.renderer.material = wl03inaktMaterial;
+			}
+			if (init.nrwlines < 4)
+			{
+				wl04.renderer.material = wl04inaktMaterial;
+			}
+			if (init.nrwlines < 5)
+			{
+				wl05.renderer.material = wl05inaktMaterial;
+			}
+			if (init.nrwlines < 6)
+			{
+				wl06.renderer.material = wl06inaktMaterial;
+			}
+			if (init.nrwlines < 7)
+			{
+				wl07.renderer.material = wl07inaktMaterial;
+			}
+			if (init.nrwlines < 8)
+			{
+				wl08.renderer.material = wl08inaktMaterial;
+			}
+			if (init.nrwlines < 9)
+			{
+				wl09.renderer.material = wl09inaktMaterial;
+			}
+			if (init.nrwlines < 10)
+			{
+				wl10.renderer.material = wl10inaktMaterial;
+			}
+			if (init.nrwlines < 11)
+			{
+				wl11.renderer.material = wl11inaktMaterial;
+			}
+			if (init.nrwlines < 12)
+			{
+				wl12.renderer.material = wl12inaktMaterial;
+			}
+			if (init.nrwlines < 13)
+			{
+				wl13.renderer.material = wl13inaktMaterial;
+			}
+			if (init.nrwlines < 14)
+			{
+				wl14.renderer.material = wl14inaktMaterial;
+			}
+			if (init.nrwlines < 15)
+			{
+				wl15.renderer.material = wl15inaktMaterial;
+			}
+			if (initscript.maxnrwlines > 15)
+			{
 				if (init.nrwlines < 16)
 				{
 					wl16.renderer.material = wl16inaktMaterial;
