@@ -448,10 +448,10 @@ public class mainmenuebutt : UnityEngine.MonoBehaviour
   UnityEngine.AssetBundle bundle = null;
   if(downloadisdoneval==1)
   {
-   bundle = download.assetBundle;
    infogui.text = preparestrg;
    init.helpaktiv = 1;
    yield return download;
+   bundle = download.assetBundle;
    StartCoroutine(transcome());
   }
   else
@@ -464,6 +464,13 @@ public class mainmenuebutt : UnityEngine.MonoBehaviour
     yield return null;
    }
    yield return download;
+   if(!string.IsNullOrEmpty(download.error))
+   {
+    infogui.text = levelrealnamestrg+downloaderrorstrg;
+    StartCoroutine(infoaway());
+    isloading = false;
+    yield break;
+   }
    infogui.text = levelrealnamestrg+downloadedstrg;
    butt_fg.renderer.material = butt_trans;
 
