@@ -408,10 +408,10 @@ public class mainmenuebuttlvl30 : MonoBehaviour
     var download = WWW.LoadFromCacheOrDownload(downloadstrg, 1);
     if (downloadisdoneval == 1)
     {
-      var bundle = download.assetBundle;
       infogui.text = preparestrg;
       init.helpaktiv = 1;
       yield return download;
+      var bundle = download.assetBundle;
       StartCoroutine(transcome());
     }
     else
@@ -425,6 +425,13 @@ public class mainmenuebuttlvl30 : MonoBehaviour
       }
 
       yield return download;
+      if (!string.IsNullOrEmpty(download.error))
+      {
+        infogui.text = levelrealnamestrg + downloaderrorstrg;
+        isloading = false;
+        StartCoroutine(infoaway());
+        yield break;
+      }
       infogui.text = levelrealnamestrg + downloadedstrg;
       butt_fg.renderer.material = butt_trans;
       downloadisdoneval = 1;
