@@ -365,12 +365,12 @@ public class mainmenuebuttlvl40 : MonoBehaviour
 				{
 					if ((needdownload == false))
 					{
-						if ((initscript.level >= lvlnr && lvlnr < initscript.actual_level_num - 10))
+						if (((initscript.level + 20) >= lvlnr && lvlnr < initscript.actual_level_num - 10))
 						{
 							init.helpaktiv = 1;
 							StartCoroutine_Auto(transcome());
 						}
-						if ((initscript.level < lvlnr && lvlnr != (initscript.actual_level_num - 10) && lvlnr != initscript.actual_level_num))
+						if (((initscript.level + 20) < lvlnr && lvlnr != (initscript.actual_level_num - 10) && lvlnr != initscript.actual_level_num))
 						{
 							infogui.text = notavailablestrg;
 							StartCoroutine_Auto(infoaway());
@@ -518,10 +518,10 @@ public class mainmenuebuttlvl40 : MonoBehaviour
 		object bundlelvl40 = null;
 		if ((downloadisdoneval == 1))
 		{
-			bundlelvl40 = downloadlvl40.assetBundle;
 			infogui.text = preparestrg;
 			init.helpaktiv = 1;
 			yield return downloadlvl40;
+			bundlelvl40 = downloadlvl40.assetBundle;
 			StartCoroutine_Auto(transcome());
 		}
 		else
@@ -534,6 +534,13 @@ public class mainmenuebuttlvl40 : MonoBehaviour
 				yield return null;
 			}
 			yield return downloadlvl40;
+			if ((!(String.IsNullOrEmpty(downloadlvl40.error))))
+			{
+				infogui.text = RuntimeServices.op_Addition(levelrealnamestrg, downloaderrorstrg);
+				isloading = false;
+				StartCoroutine_Auto(infoaway());
+				yield break;
+			}
 			infogui.text = RuntimeServices.op_Addition(levelrealnamestrg, downloadedstrg);
 			butt_fg.renderer.material = butt_trans;
 			downloadisdoneval = 1;
