@@ -195,6 +195,7 @@ public class mainmenuebuttlvl50 : MonoBehaviour
             // download Level
             WWW downloadlvl50 = WWW.LoadFromCacheOrDownload(downloadstrg, 1);   
             yield return downloadlvl50;
+            if(!string.IsNullOrEmpty(downloadlvl50.error)) yield break;
             downloadisdoneval = 1;
             PlayerPrefs.SetInt(downloadisdonestrg, downloadisdoneval);
             PlayerPrefs.Save();
@@ -414,6 +415,11 @@ public class mainmenuebuttlvl50 : MonoBehaviour
             yield return null;
         }
         yield return downloadlvl50;
+        if(!string.IsNullOrEmpty(downloadlvl50.error)) {
+            infogui.text = levelrealnamestrg+downloaderrorstrg;
+            isloading = false;
+            yield break;
+        }
         infogui.text = levelrealnamestrg+downloadedstrg;
         // downloaded butt
         butt_fg.renderer.material = butt_trans;
@@ -430,10 +436,10 @@ public class mainmenuebuttlvl50 : MonoBehaviour
         AssetBundle bundlelvl50;
         // start level directly!
         if (downloadisdoneval == 1) {
-            bundlelvl50 = downloadlvl50.assetBundle;
             infogui.text = preparestrg;
             init.helpaktiv = 1;
             yield return downloadlvl50;
+            bundlelvl50 = downloadlvl50.assetBundle;
             StartCoroutine(transcome());
         }
         // download
@@ -447,6 +453,11 @@ public class mainmenuebuttlvl50 : MonoBehaviour
                 yield return null;
             }
             yield return downloadlvl50;
+            if(!string.IsNullOrEmpty(downloadlvl50.error)) {
+                infogui.text = levelrealnamestrg+downloaderrorstrg;
+                isloading = false;
+                yield break;
+            }
             infogui.text = levelrealnamestrg+downloadedstrg;
             // downloaded butt
             butt_fg.renderer.material = butt_trans;
