@@ -184,6 +184,8 @@ public class mainmenuebuttlvl60 : MonoBehaviour {
 		}else {
 			WWW downloadlvl60 = WWW.LoadFromCacheOrDownload(downloadstrg,1);
 			yield return downloadlvl60;
+			if (!string.IsNullOrEmpty(downloadlvl60.error))
+				yield break;
 			downloadisdoneval = 1;
 			PlayerPrefs.SetInt(downloadisdonestrg, downloadisdoneval);
 			PlayerPrefs.Save();
@@ -391,10 +393,10 @@ public class mainmenuebuttlvl60 : MonoBehaviour {
         WWW downloadlvl60 = WWW.LoadFromCacheOrDownload(downloadstrg,1);
         object bundlelvl60 = null;
         if (downloadisdoneval == 1){
-			bundlelvl60 = downloadlvl60.assetBundle;
 			infogui.text = preparestrg;
 			init.helpaktiv = 1;
 			yield return downloadlvl60;
+			bundlelvl60 = downloadlvl60.assetBundle;
 			StartCoroutine(transcome());
 		} else {
 			while (!downloadlvl60.isDone){
@@ -406,6 +408,12 @@ public class mainmenuebuttlvl60 : MonoBehaviour {
 				yield return null;
 			}
 			yield return downloadlvl60;
+			if (!string.IsNullOrEmpty(downloadlvl60.error)) {
+				infogui.text = levelrealnamestrg + downloaderrorstrg;
+				isloading = false;
+				StartCoroutine(infoaway());
+				yield break;
+			}
 			infogui.text = levelrealnamestrg + downloadedstrg;
 			butt_fg.renderer.material = butt_trans;
 			downloadisdoneval = 1;
