@@ -413,13 +413,13 @@ public class mainmenuebuttlvl70 : MonoBehaviour
                     {
                         if (!needdownload)
                         {
-                            if (initscript.level >= lvlnr && lvlnr < initscript.actual_level_num - 10)
+                            if (initscript.level + 20 >= lvlnr && lvlnr < initscript.actual_level_num - 10)
                             {
                                 init.helpaktiv = 1;
                                 StartCoroutine(transcome());
                             }
                             
-                            if (initscript.level < lvlnr &&
+                            if (initscript.level + 20 < lvlnr &&
                                 lvlnr != initscript.actual_level_num - 10 &&
                                 lvlnr != initscript.actual_level_num
                                 )
@@ -616,12 +616,12 @@ public class mainmenuebuttlvl70 : MonoBehaviour
 
         if (downloadisdoneval == 1)
         {
-            bundlelvl70 = downloadlvl70.assetBundle;
-            
             infogui.text = preparestrg;
             init.helpaktiv = 1;
             
             yield return downloadlvl70;
+            
+            bundlelvl70 = downloadlvl70.assetBundle;
             
             StartCoroutine(transcome());
 
@@ -641,6 +641,14 @@ public class mainmenuebuttlvl70 : MonoBehaviour
         
             yield return downloadlvl70;
         
+            if (!string.IsNullOrEmpty(downloadlvl70.error))
+            {
+                infogui.text = levelrealnamestrg + downloaderrorstrg;
+                isloading = false;
+                StartCoroutine(infoaway());
+                yield break;
+            }
+
             infogui.text = levelrealnamestrg + downloadedstrg;
         
             butt_fg.renderer.material = butt_trans;
