@@ -417,13 +417,13 @@ public class mainmenuebuttlvl80 : MonoBehaviour
                             {
                                 if (needdownload == false)
                                 {
-                                    if (initscript.level >= lvlnr && lvlnr < initscript.actual_level_num - 10)
+                                    if (initscript.level + 20 >= lvlnr && lvlnr < initscript.actual_level_num - 10)
                                     {
                                         init.helpaktiv = 1;
                                         StartCoroutine(transcome());
                                     } // if goto lvl
 
-                                    if (initscript.level < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num)
+                                    if (initscript.level + 20 < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num)
                                     {
                                         infogui.text = notavailablestrg;
                                         StartCoroutine(infoaway());
@@ -591,11 +591,11 @@ public class mainmenuebuttlvl80 : MonoBehaviour
 
         if (downloadisdoneval == 1)
         {
-            bundlelvl80 = downloadlvl80.assetBundle;
             infogui.text = preparestrg;
 
             init.helpaktiv = 1;
             yield return downloadlvl80;
+            bundlelvl80 = downloadlvl80.assetBundle;
             StartCoroutine(transcome());
         } // if downloaded
         else
@@ -610,6 +610,14 @@ public class mainmenuebuttlvl80 : MonoBehaviour
             } // while not isdone
 
             yield return downloadlvl80;
+
+            if (!string.IsNullOrEmpty(downloadlvl80.error))
+            {
+                infogui.text = levelrealnamestrg + downloaderrorstrg;
+                StartCoroutine(infoaway());
+                isloading = false;
+                yield break;
+            } // if download error
 
             infogui.text = levelrealnamestrg + downloadedstrg;
             butt_fg.renderer.material = butt_trans;
