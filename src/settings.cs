@@ -75,6 +75,7 @@ public class settings : MonoBehaviour
 	public int rightdownx_panelup;
 	public Transform rightdown_panelup;
 	public string inkrementUrl = "http://www.scoreserver.example/vegas/inkrementplayer?";
+	private bool closingpending;
 	
 	public virtual void Update()
 	{
@@ -341,6 +342,9 @@ public class settings : MonoBehaviour
 	
 	public virtual IEnumerator settingsgo()
 	{
+		if (this.closingpending)
+			yield break;
+		this.closingpending = true;
 		// The online service is contacted only when the key differs from the stored one. An
 		// unchanged key closes the panel without a request.
 		if (this.oldnamestrg != this.initscript.identifier)
@@ -440,6 +444,7 @@ public class settings : MonoBehaviour
 		// The player name is saved on every path, including a failed or rejected key check.
 		PlayerPrefs.SetString("playername", this.main.playername);
 		PlayerPrefs.Save();
+		this.closingpending = false;
 	}
 	
 	public virtual IEnumerator click_animate_button()
