@@ -100,10 +100,10 @@ public class updatemain : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("loadingmain", 1);
                     PlayerPrefs.Save();
-                    WWW downloadmainlvl = WWW.LoadFromCacheOrDownload("https://files.example/levels/mainlevel.unity3d", 1);
+                    WWW downloadmainlvl = WWW.LoadFromCacheOrDownload("https://files.example/levels/mainlevel.unity3d", newtemp);
 
                     yield return downloadmainlvl;
-                    if (downloadmainlvl.isDone)
+                    if (downloadmainlvl.isDone && string.IsNullOrEmpty(downloadmainlvl.error))
                     {
                         AssetBundle bundlemainlvl = downloadmainlvl.assetBundle;
                         initscript.maxlevel = newtemp;
