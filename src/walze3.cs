@@ -702,6 +702,11 @@ public class walze3 : MonoBehaviour
 						{
 							StartCoroutine_Auto(Reelbounce());
 						}
+						else if (initscript.reels == 3)
+						{
+							check3reels.currentline = 0;
+							check3reels.checknextline();
+						}
 					}
 				}
 				yield return new WaitForSeconds(0.04f);
@@ -761,7 +766,10 @@ public class walze3 : MonoBehaviour
 					if (stepsr3 == 1)
 					{
 						w3p5.transform.Translate(0, -500, 0);
-						StartCoroutine_Auto(walze4scr.Reel4());
+						if (initscript.reels > 3)
+						{
+							StartCoroutine_Auto(walze4scr.Reel4());
+						}
 						mathw3p5();
 					}
 					if (stepsr3 == 3)
