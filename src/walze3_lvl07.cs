@@ -285,7 +285,11 @@ public class walze3_lvl07 : MonoBehaviour
 
         // With help closed, the reel holds for 0.25 s at the end of the wind-up. With help open,
         // the polling coroutine starts and this spin carries on with the next lines.
-        if (init.helpaktiv == 0) yield return new WaitForSeconds(0.25f);
+        if (init.helpaktiv == 0)
+        {
+            yield return new WaitForSeconds(0.25f);
+            StartCoroutine(pausespinp02());
+        }
         else StartCoroutine(pausespinp01());
 
         yield return new WaitForSeconds(0.04f);
