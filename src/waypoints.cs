@@ -54,7 +54,7 @@ public class waypoints : MonoBehaviour
 			distance = Vector3.Distance(wanderer.transform.position, itmytext.transform.position);
 			
 			// if player is within range of reward..offer award..only allow pickup once
-			if (distance < 40 && picked == false)
+			if (distance < 40 && picked == false && feature8scr.initbonus != a)
 			{
 				// The picked flag stops this from adding again on later frames while the wanderer
 				// stays in range.
