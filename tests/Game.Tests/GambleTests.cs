@@ -91,6 +91,23 @@ public class GambleTests
         }
     }
 
+    // Collect while the card still turns: the collect settles the round, the card no longer does.
+    [Theory]
+    [InlineData("lvl01")]
+    [InlineData("lvl07")]
+    [InlineData("lvl03")]
+    public void CollectWhileTheCardTurnsSettlesTheRoundOnce(string scene)
+    {
+        int credit;
+        using (var game = Open(scene, out credit))
+        {
+            game.Type("click buttblack");
+            Script("doubleup").choosencard = 40;
+            game.Type("click buttcollect", "wait 0.3");
+            Assert.Equal(credit, PlayerPrefs.GetInt("credit"));
+        }
+    }
+
     [Theory]
     [InlineData("lvl01")]
     [InlineData("lvl07")]

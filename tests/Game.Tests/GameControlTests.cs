@@ -58,6 +58,7 @@ public class GameControlTests
             Assert.Equal("20 30 40 50 60 70 80 90 100 1 2 3 4 5 6 7 8 9 10", string.Join(" ", bets));
             game.Type("click buttline");
             Assert.Equal("1", Text(game, "Guilines"));
+            Assert.Contains("material wl15inaktMaterial", game.Type("show wl15").Single());
             Assert.Equal("20", Text(game, "Guibetmax"));
             game.Type("click buttpay");
             Assert.Equal("OFF", Text(game, "payindikator"));

@@ -43,12 +43,15 @@ public class LineWinTests
     {
         using (var game = new Session())
         {
-            game.Type("wait 6", "click " + level, "wait 2");
-            int credit = init.credit;
+            game.Type("wait 6");
+            PlayerPrefs.SetInt("nextlevel", 100000000);
+            game.Type("click " + level, "wait 2");
+            int credit = init.credit, percent = Host.Script<init>().levelpercent;
             Capture(reels == 3 ? Win3 : Win5);
             var screen = game.Type("click buttspin", "wait 12", "show Guinewwin", "show GuiInfoline");
             Assert.True(screen[screen.Count - 2].Contains("text \"" + win + "\""), string.Join("\n", screen) + init.helpaktiv);
             Assert.Equal(credit - init.totbet + win, PlayerPrefs.GetInt("credit"));
+            Assert.Equal(percent + win, PlayerPrefs.GetInt("percent"));
             Assert.Equal(init.credit, Host.Script<odometer>().value);
             Assert.Equal(0, Host.Script<init>().gamerun);
 

@@ -123,6 +123,19 @@ public class VariantTests : IDisposable
         }
     }
 
+    // Theme 7 at zero credit ends the game: the saved score takes its rank in the high-score table.
+    [Fact]
+    public void Theme7GameOverEntersTheScoreInTheHighScoreTable()
+    {
+        using (var game = Start("credit=0", "score=500", "valrank1=1000", "valrank2=100"))
+        {
+            game.Type("wait 6", "click level7", "wait 3");
+            Assert.Equal(1000, PlayerPrefs.GetInt("valrank1"));
+            Assert.Equal(500, PlayerPrefs.GetInt("valrank2"));
+            Assert.Equal(100, PlayerPrefs.GetInt("valrank3"));
+        }
+    }
+
     [Fact]
     public void Theme7ScatterStartsFeature7()
     {
@@ -157,13 +170,14 @@ public class VariantTests : IDisposable
         using (var game = Start("winlines=1", "paysides=1", "bet=1"))
         {
             game.Type("wait 6", "click level3", "wait 3");
-            int credit = PlayerPrefs.GetInt("credit");
+            int credit = PlayerPrefs.GetInt("credit"), percent = Host.Script<init>().levelpercent;
             ZodiacStop(new[] { 1, 5, 2 }, new[] { 3, 5, 4 }, new[] { 6, 5, 7 }, new[] { 8, 2, 9 }, new[] { 10, 3, 11 });
             var screen = game.Type("wait 0.1", "show GuiInfoline", "wait 3", "show GuiInfoline", "show Guinewwin");
             Assert.Contains("Line 1 wins from left to right 10", screen[0]);
             Assert.Contains("Push SPIN Button!", screen[1]);
             Assert.Contains("\"10\"", screen[2]);
             Assert.Equal(credit + 10, PlayerPrefs.GetInt("credit"));
+            Assert.Equal(percent + 10, PlayerPrefs.GetInt("percent"));
             // Three scatters (symbol 12) off the line: paid, then the free games of feature3.
             ZodiacStop(new[] { 12, 1, 2 }, new[] { 3, 5, 4 }, new[] { 6, 2, 12 }, new[] { 8, 3, 9 }, new[] { 12, 4, 11 });
             game.Type("wait 8");
