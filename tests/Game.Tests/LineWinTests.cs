@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Line wins, scatters and free games in a level (issue 11, jobs 3 and 4), on three reels
+/// <summary>Line wins, scatters and free games in a level, on three reels
 /// (lvl01: checklines3reels, checkscatter_3reels) and five reels (lvl02: checklines5reels, ap).</summary>
 public class LineWinTests
 {
@@ -33,7 +33,7 @@ public class LineWinTests
         }
     }
 
-    // Job 3 through the host: the wins of a known stop are added up, shown and saved; a losing stop pays nothing.
+    // Through the host: the wins of a known stop are added up, shown and saved; a losing stop pays nothing.
     // Three reels: lines 1, 12, 13 pay 50+20+20 left to right and lines 1, 8, 9 as much right to left, at bet 10.
     // Five reels: line 1 (five 1s) pays 80 each way, at bet 10.
     [Theory]
@@ -62,7 +62,7 @@ public class LineWinTests
         }
     }
 
-    // Job 4 through the host: three scatters pay and open the theme's bonus round through the transition.
+    // Through the host: three scatters pay and open the theme's bonus round through the transition.
     [Theory]
     [InlineData("level1", 3, "3 x Scatter = 200")]
     [InlineData("level2", 5, "3 x Scatter = 100")]
