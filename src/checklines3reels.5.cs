@@ -53,22 +53,22 @@ public partial class checklines3reels : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class hn : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class Checkline01Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal checklines3reels owner;
 
-        public hn(checklines3reels self_)
+        public Checkline01Generator(checklines3reels self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ho(owner);
+            return new Checkline01Enumerator(owner);
         }
 
         [System.Serializable]
-        internal sealed partial class ho : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class Checkline01Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int lineIndex1;
             internal Color lineColor1;
@@ -102,7 +102,7 @@ public partial class checklines3reels : MonoBehaviour
             internal Color lineColor15;
             internal checklines3reels owner;
 
-            public ho(checklines3reels self_)
+            public Checkline01Enumerator(checklines3reels self_)
             {
                 owner = self_;
             }

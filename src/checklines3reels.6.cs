@@ -3,8 +3,8 @@ using System.Collections;
 #pragma warning disable 219
 
 public partial class checklines3reels : MonoBehaviour {
-	internal sealed partial class hn : Boo.Lang.GenericGenerator<WaitForSeconds> {
-		internal sealed partial class ho : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+	internal sealed partial class Checkline01Generator : Boo.Lang.GenericGenerator<WaitForSeconds> {
+		internal sealed partial class Checkline01Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			/// <summary>
 			/// Iterator step for the first payline. State 1 means finished. State 2 resumes after
 			/// the 0.1 s wait that is used while help is active. Any other state runs the line

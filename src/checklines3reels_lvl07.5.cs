@@ -3,9 +3,9 @@ using System.Collections;
 
 public partial class checklines3reels_lvl07 : MonoBehaviour {
 
-internal sealed partial class uk : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal sealed partial class LineAnimationGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 
-internal sealed partial class ul : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal sealed partial class LineAnimationEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 
 /// <summary>
 /// Each Yield(n, ...) resumes here at case n; state 7 repeats one animation step every 0.03 s.

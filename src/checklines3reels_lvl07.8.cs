@@ -6,27 +6,27 @@ using UnityEngine;
 public partial class checklines3reels_lvl07 : MonoBehaviour
 {
     [Serializable]
-    internal sealed partial class uy : GenericGenerator<WaitForSeconds>
+    internal sealed partial class Checkline01rtlGenerator : GenericGenerator<WaitForSeconds>
     {
         internal checklines3reels_lvl07 jhf;
 
-        public uy(checklines3reels_lvl07 self_)
+        public Checkline01rtlGenerator(checklines3reels_lvl07 self_)
         {
             jhf = self_;
         }
 
         /// <summary>
-        /// Each call builds a fresh uz bound to the same level object, so enumerating this
+        /// Each call builds a fresh Checkline01rtlEnumerator bound to the same level object, so enumerating this
         /// generator twice runs two independent passes with separate counters and colours rather
         /// than resuming one.
         /// </summary>
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new uz(jhf);
+            return new Checkline01rtlEnumerator(jhf);
         }
 
         [Serializable]
-        internal sealed partial class uz : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class Checkline01rtlEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// The fields below come in int and Color pairs, fifteen in all; they hold the
@@ -93,12 +93,12 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
             internal Color jij;
 
             /// <summary>
-            /// The level instance the routine reads and changes; taken from uy's jhf when the
+            /// The level instance the routine reads and changes; taken from Checkline01rtlGenerator's jhf when the
             /// enumerator is created.
             /// </summary>
             internal checklines3reels_lvl07 jik;
 
-            public uz(checklines3reels_lvl07 self_)
+            public Checkline01rtlEnumerator(checklines3reels_lvl07 self_)
             {
                 jik = self_;
             }

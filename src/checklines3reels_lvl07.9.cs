@@ -3,9 +3,9 @@ using UnityEngine;
 
 public partial class checklines3reels_lvl07 : MonoBehaviour
 {
-    internal sealed partial class uy : global::Boo.Lang.GenericGenerator<global::UnityEngine.WaitForSeconds>
+    internal sealed partial class Checkline01rtlGenerator : global::Boo.Lang.GenericGenerator<global::UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class uz : global::Boo.Lang.GenericGeneratorEnumerator<global::UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Checkline01rtlEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<global::UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             // Payout when the two right reels match, indexed by symbol number minus one.
             private static readonly int[] TwoReelPays = { 20, 15, 10, 5, 4, 3, 3, 3 };

@@ -99,8 +99,8 @@ public partial class checklines3reels_lvl07 : MonoBehaviour {
         // Reset so the next line check starts its total from zero; lastwin keeps the running sum
         // shown in Guinewwin.
         init.newwin = 0;
-        // The line animation (uk, .5) shows the win, then hands on to the next check.
-        StartCoroutine(new uk(this).GetEnumerator());
+        // The line animation (LineAnimationGenerator, .5) shows the win, then hands on to the next check.
+        StartCoroutine(new LineAnimationGenerator(this).GetEnumerator());
     }
 
     public void Start () {

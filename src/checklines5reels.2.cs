@@ -64,8 +64,8 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	
 	public virtual System.Collections.IEnumerator Aniw3p2()
 	{
-		// The enumerator comes from the nested generator v, which wraps this component.
-		return new checklines5reels.v(this).GetEnumerator();
+		// The enumerator comes from the nested generator Aniw3p2Generator, which wraps this component.
+		return new checklines5reels.Aniw3p2Generator(this).GetEnumerator();
 	}
 	
 	public virtual System.Collections.IEnumerator Aniw4p2()
@@ -302,7 +302,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	
 	public virtual System.Collections.IEnumerator checkline01()
 	{
-		return new checklines5reels.Checkline01rtlGenerator(this).GetEnumerator();
+		return new checklines5reels.Checkline01Generator(this).GetEnumerator();
 	}
 	
 	/// <summary>
@@ -441,18 +441,18 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	}
 	
 	[System.Serializable]
-	internal sealed partial class v : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class Aniw3p2Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal checklines5reels owner;
 		
-		public v(checklines5reels self_)
+		public Aniw3p2Generator(checklines5reels self_)
 		{
 			owner = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new checklines5reels.v.w(owner);
+			return new checklines5reels.Aniw3p2Generator.Aniw3p2Enumerator(owner);
 		}
 	}
 }

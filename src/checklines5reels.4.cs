@@ -1,8 +1,8 @@
 public partial class checklines5reels : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class Checkline01rtlGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class Checkline01Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class Checkline01rtlEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Checkline01Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             // Payouts per symbol 1..8: three on the line, each further reel, four starting with three wilds, five starting with four wilds.
             private static readonly int[] ThreePay = { 40, 30, 20, 10, 8, 4, 4, 4 };

@@ -56,11 +56,11 @@ public partial class checklines5reels_zod : MonoBehaviour
     }
 
     /// <summary>
-    /// Symbol 3's animation runs through the lw generator rather than an inline iterator.
+    /// Symbol 3's animation runs through the Aniw3p2Generator generator rather than an inline iterator.
     /// </summary>
     public virtual IEnumerator Aniw3p2()
     { 
-        return new lw(this).GetEnumerator();
+        return new Aniw3p2Generator(this).GetEnumerator();
     }
 
     /// <summary>
@@ -267,7 +267,7 @@ public partial class checklines5reels_zod : MonoBehaviour
 
     public virtual IEnumerator checkline01gen()
     {
-        return new mk(this).GetEnumerator();
+        return new Checkline01Generator(this).GetEnumerator();
     }
 
     /// <summary>
@@ -434,7 +434,7 @@ public partial class checklines5reels_zod : MonoBehaviour
 
     public virtual IEnumerator checkline01rtl()
     {
-        return new mm(this).GetEnumerator();
+        return new Checkline01rtlGenerator(this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -442,18 +442,18 @@ public partial class checklines5reels_zod : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class lw : GenericGenerator<WaitForSeconds>
+    internal sealed partial class Aniw3p2Generator : GenericGenerator<WaitForSeconds>
     {
         internal checklines5reels_zod ffn;
 
-        public lw(checklines5reels_zod self_)
+        public Aniw3p2Generator(checklines5reels_zod self_)
         {
             ffn = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new lx(ffn);
+            return new Aniw3p2Enumerator(ffn);
         }
     }
 }

@@ -22,30 +22,30 @@ using UnityEngine;
 public partial class checklines5reels_zod : MonoBehaviour
 {
 	/// <summary>
-	/// Generator object; each GetEnumerator call builds a new md, so every enumeration starts at
+	/// Generator object; each GetEnumerator call builds a new BlinkWinLightOffEnumerator, so every enumeration starts at
 	/// the default state.
 	/// </summary>
 	[Serializable]
-	internal sealed class mc : GenericGenerator<WaitForSeconds>
+	internal sealed class BlinkWinLightOffRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal checklines5reels_zod owner;
 
-		public mc(checklines5reels_zod self_)
+		public BlinkWinLightOffRoutine(checklines5reels_zod self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new md(owner);
+			return new BlinkWinLightOffEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class md : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class BlinkWinLightOffEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal checklines5reels_zod owner;
 
-			public md(checklines5reels_zod self_)
+			public BlinkWinLightOffEnumerator(checklines5reels_zod self_)
 			{
 				owner = self_;
 			}
@@ -91,26 +91,26 @@ public partial class checklines5reels_zod : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class mg : GenericGenerator<WaitForSeconds>
+	internal sealed class PauseLineDelayRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal checklines5reels_zod owner;
 
-		public mg(checklines5reels_zod self_)
+		public PauseLineDelayRoutine(checklines5reels_zod self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new mh(owner);
+			return new PauseLineDelayEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class mh : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class PauseLineDelayEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal checklines5reels_zod owner;
 
-			public mh(checklines5reels_zod self_)
+			public PauseLineDelayEnumerator(checklines5reels_zod self_)
 			{
 				owner = self_;
 			}
@@ -141,26 +141,26 @@ public partial class checklines5reels_zod : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class mi : GenericGenerator<WaitForSeconds>
+	internal sealed class PauseLineRtlDelayRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal checklines5reels_zod owner;
 
-		public mi(checklines5reels_zod self_)
+		public PauseLineRtlDelayRoutine(checklines5reels_zod self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new mj(owner);
+			return new PauseLineRtlDelayEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class mj : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class PauseLineRtlDelayEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal checklines5reels_zod owner;
 
-			public mj(checklines5reels_zod self_)
+			public PauseLineRtlDelayEnumerator(checklines5reels_zod self_)
 			{
 				owner = self_;
 			}
@@ -192,22 +192,22 @@ public partial class checklines5reels_zod : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed partial class mk : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Checkline01Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal checklines5reels_zod hha;
 
-		public mk(checklines5reels_zod self_)
+		public Checkline01Generator(checklines5reels_zod self_)
 		{
 			hha = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ml(hha);
+			return new Checkline01Enumerator(hha);
 		}
 
 		[Serializable]
-		internal sealed partial class ml : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class Checkline01Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int hhb;
 
@@ -314,7 +314,7 @@ public partial class checklines5reels_zod : MonoBehaviour
 			/// <summary>
 			/// Only the owner is set here; all int and Color fields start at their default values.
 			/// </summary>
-			public ml(checklines5reels_zod self_)
+			public Checkline01Enumerator(checklines5reels_zod self_)
 			{
 				hiz = self_;
 			}

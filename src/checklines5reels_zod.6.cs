@@ -3,9 +3,9 @@ using System.Collections;
 using Boo.Lang.Runtime;
 
 public partial class checklines5reels_zod : MonoBehaviour {
-	internal sealed partial class mm : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class Checkline01rtlGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class mn : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class Checkline01rtlEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Resumable body of the line-check coroutine, driven by Unity's coroutine scheduler.

@@ -1,39 +1,39 @@
-// Joins the pieces of checklines5reels_zod: the owner of the right-to-left check mm/mn (.6), the
-// body of mk/ml (the left-to-right check of .4), and the symbol animation lx that Aniw3p2 runs.
+// Joins the pieces of checklines5reels_zod: the owner of the right-to-left check Checkline01rtlGenerator/Checkline01rtlEnumerator (.6), the
+// body of Checkline01Generator/Checkline01Enumerator (the left-to-right check of .4), and the symbol animation Aniw3p2Enumerator that Aniw3p2 runs.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 public partial class checklines5reels_zod
 {
-	internal sealed partial class mm
+	internal sealed partial class Checkline01rtlGenerator
 	{
 		internal checklines5reels_zod owner;
 
-		public mm(checklines5reels_zod self_)
+		public Checkline01rtlGenerator(checklines5reels_zod self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new mn(owner);
+			return new Checkline01rtlEnumerator(owner);
 		}
 
-		internal sealed partial class mn
+		internal sealed partial class Checkline01rtlEnumerator
 		{
 			internal checklines5reels_zod hkz;
 
-			public mn(checklines5reels_zod self_)
+			public Checkline01rtlEnumerator(checklines5reels_zod self_)
 			{
 				hkz = self_;
 			}
 		}
 	}
 
-	internal sealed partial class mk
+	internal sealed partial class Checkline01Generator
 	{
-		internal sealed partial class ml
+		internal sealed partial class Checkline01Enumerator
 		{
 			IEnumerator body;
 
@@ -45,14 +45,14 @@ public partial class checklines5reels_zod
 		}
 	}
 
-	internal sealed partial class lw
+	internal sealed partial class Aniw3p2Generator
 	{
 		// The symbol animation of Aniw1p2, Aniw4p2 and Aniw5p2, on symb3.
-		internal sealed class lx : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class Aniw3p2Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			readonly IEnumerator<WaitForSeconds> steps;
 
-			public lx(checklines5reels_zod self_)
+			public Aniw3p2Enumerator(checklines5reels_zod self_)
 			{
 				steps = uvanimation.run(self_.initscript, self_.symb3);
 			}

@@ -7,11 +7,11 @@ using UnityEngine;
 public partial class feature1 : MonoBehaviour
 {
 	[Serializable]
-	internal sealed class jw : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class OpenCoinsGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal feature1 owner;
 
-		public jw(feature1 self_)
+		public OpenCoinsGenerator(feature1 self_)
 		{
 			owner = self_;
 		}
@@ -22,15 +22,15 @@ public partial class feature1 : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new jx(owner);
+			return new OpenCoinsEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class jx : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class OpenCoinsEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal feature1 owner;
 
-			public jx(feature1 self_)
+			public OpenCoinsEnumerator(feature1 self_)
 			{
 				owner = self_;
 			}
@@ -195,26 +195,26 @@ public partial class feature1 : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class jy : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class AllOpenGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal feature1 owner;
 
-		public jy(feature1 self_)
+		public AllOpenGenerator(feature1 self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new jz(owner);
+			return new AllOpenEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class jz : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class AllOpenEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal feature1 owner;
 
-			public jz(feature1 self_)
+			public AllOpenEnumerator(feature1 self_)
 			{
 				owner = self_;
 			}
