@@ -15,51 +15,51 @@ switch (_state) {
 case 1:
 return false;
 case 2:
-jff.checknextline();
+owner.checknextline();
 break;
 case 3:
-jff.StartCoroutine_Auto(jff.checkline01rtl());
+owner.StartCoroutine_Auto(owner.checkline01rtl());
 break;
 case 4:
-jff.checknextline();
+owner.checknextline();
 break;
 case 5:
-jff.checksymb0l1();
+owner.checksymb0l1();
 // With lineside 2, the right-to-left symbol check follows 0.1 s later.
-if (jff.initscript.lineside==2)
+if (owner.initscript.lineside==2)
 {
 return Yield(6, new WaitForSeconds(0.1f));
 }
 break;
 case 6:
-jff.checksymb0l1rtl();
+owner.checksymb0l1rtl();
 break;
 case 7:
 return this.nextstep();
 default:
 // show only the current win line
-if (jff.currentline >= 1 && jff.currentline <= 15)
+if (owner.currentline >= 1 && owner.currentline <= 15)
 {
 GameObject[] lines = this.winlines();
 for (int k = 0; k < lines.Length; k++)
 {
 // Array index k holds line k+1.
-setlinealpha(lines[k], k + 1 == jff.currentline ? 1 : 0);
+setlinealpha(lines[k], k + 1 == owner.currentline ? 1 : 0);
 }
 }
-jff.aniline=1;
-this.ilf=jff.initscript.uvAnimationTileX;
-this.ilg=jff.initscript.uvAnimationTileY;
+owner.aniline=1;
+this.ilf=owner.initscript.uvAnimationTileX;
+this.ilg=owner.initscript.uvAnimationTileY;
 this.ilh=0;
-this.ili=jff.initscript.posx;
-this.ilj=jff.initscript.posy;
+this.ili=owner.initscript.posx;
+this.ilj=owner.initscript.posy;
 this.ilk=new Vector2(this.ili, this.ilj);
 // One frame of the sheet, e.g. 4×2 tiles gives scale (0.25, 0.5).
 this.ill=new Vector2(1f / this.ilf, 1f / this.ilg);
-this.ilm=jff.initscript.movex;
-this.iln=jff.initscript.movey;
-jff.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
-jff.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+this.ilm=owner.initscript.movex;
+this.iln=owner.initscript.movey;
+owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
+owner.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
 return this.nextstep();
 }
 return Yield(7, new WaitForSeconds(0.03f));
@@ -67,7 +67,7 @@ return Yield(7, new WaitForSeconds(0.03f));
 
 private bool nextstep() {
 // After the last frame, state 1 is set so the next resume ends the coroutine.
-if (this.ilh >= jff.initscript.stepsfinal) {
+if (this.ilh >= owner.initscript.stepsfinal) {
 YieldDefault(1);
 return false;
 }
@@ -76,41 +76,41 @@ return false;
 if (init.helpaktiv == 0) {
 this.ili += this.ilm;
 // Past maxmovex the sheet wraps: column back to 0, row lowered by posyminus.
-if (this.ili > jff.initscript.maxmovex)
+if (this.ili > owner.initscript.maxmovex)
 {
 this.ili=0;
-this.ilj-=jff.initscript.posyminus;
+this.ilj-=owner.initscript.posyminus;
 }
 // Move the material's texture offset
 this.ilk = new Vector2(this.ili, this.ilj);
-jff.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
+owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
 
 // Recalculate and assign the correct scale
-jff.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+owner.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
 
 // Move forward a step
 this.ilh++;
 
 // Check if the last animation frame is reached
-if (this.ilh == jff.initscript.stepsfinal) {
-jff.aniline = 0;
-jff.l1p3.renderer.material = jff.linetransMat;
-jff.l1p2.renderer.material = jff.linetransMat;
-jff.l1p1.renderer.material = jff.linetransMat;
-if (jff.initscript.linecheck == 1) {
+if (this.ilh == owner.initscript.stepsfinal) {
+owner.aniline = 0;
+owner.l1p3.renderer.material = owner.linetransMat;
+owner.l1p2.renderer.material = owner.linetransMat;
+owner.l1p1.renderer.material = owner.linetransMat;
+if (owner.initscript.linecheck == 1) {
 if (init.paysides==1)
 {
-if (init.nrwlines>jff.currentline)
+if (init.nrwlines>owner.currentline)
 {
 return Yield(2, new WaitForSeconds(0.1f));
 }
 this.showalllines();
 }
-else if (jff.initscript.lineside==1)
+else if (owner.initscript.lineside==1)
 {
 return Yield(3, new WaitForSeconds(0.1f));
 }
-else if (init.nrwlines>jff.currentline)
+else if (init.nrwlines>owner.currentline)
 {
 return Yield(4, new WaitForSeconds(0.1f));
 }
@@ -121,11 +121,11 @@ this.showalllines();
 }
 else
 {
-if (jff.initscript.lineside==1)
+if (owner.initscript.lineside==1)
 {
 return Yield(5, new WaitForSeconds(0.1f));
 }
-if (jff.initscript.lineside==2)
+if (owner.initscript.lineside==2)
 {
 return Yield(6, new WaitForSeconds(0.1f));
 }
@@ -136,22 +136,22 @@ return Yield(7, new WaitForSeconds(0.03f));
 }
 
 private void showalllines() {
-jff.l1p3.renderer.material = jff.linetransMat;
-jff.l1p2.renderer.material = jff.linetransMat;
-jff.l1p1.renderer.material = jff.linetransMat;
+owner.l1p3.renderer.material = owner.linetransMat;
+owner.l1p2.renderer.material = owner.linetransMat;
+owner.l1p1.renderer.material = owner.linetransMat;
 GameObject[] lines = this.winlines();
 for (int k = 0; k < lines.Length; k++)
 {
 setlinealpha(lines[k], 1);
 }
-jff.StartCoroutine_Auto(jff.scatter.checkscatter());
+owner.StartCoroutine_Auto(owner.scatter.checkscatter());
 }
 
 private GameObject[] winlines() {
 return new GameObject[] {
-jff.wl_line1, jff.wl_line2, jff.wl_line3, jff.wl_line4, jff.wl_line5,
-jff.wl_line6, jff.wl_line7, jff.wl_line8, jff.wl_line9, jff.wl_line10,
-jff.wl_line11, jff.wl_line12, jff.wl_line13, jff.wl_line14, jff.wl_line15
+owner.wl_line1, owner.wl_line2, owner.wl_line3, owner.wl_line4, owner.wl_line5,
+owner.wl_line6, owner.wl_line7, owner.wl_line8, owner.wl_line9, owner.wl_line10,
+owner.wl_line11, owner.wl_line12, owner.wl_line13, owner.wl_line14, owner.wl_line15
 };
 }
 

@@ -8,11 +8,11 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
     [Serializable]
     internal sealed partial class Checkline01rtlGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal checklines3reels_lvl07 jhf;
+        internal checklines3reels_lvl07 owner;
 
         public Checkline01rtlGenerator(checklines3reels_lvl07 self_)
         {
-            jhf = self_;
+            owner = self_;
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
         /// </summary>
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Checkline01rtlEnumerator(jhf);
+            return new Checkline01rtlEnumerator(owner);
         }
 
         [Serializable]
@@ -93,14 +93,14 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
             internal Color jij;
 
             /// <summary>
-            /// The level instance the routine reads and changes; taken from Checkline01rtlGenerator's jhf when the
+            /// The level instance the routine reads and changes; taken from Checkline01rtlGenerator's owner when the
             /// enumerator is created.
             /// </summary>
-            internal checklines3reels_lvl07 jik;
+            internal checklines3reels_lvl07 owner;
 
             public Checkline01rtlEnumerator(checklines3reels_lvl07 self_)
             {
-                jik = self_;
+                owner = self_;
             }
         }
     }

@@ -24,15 +24,15 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        jik.StartCoroutine_Auto(jik.pause_line01rtl());
+                        owner.StartCoroutine_Auto(owner.pause_line01rtl());
                         return FinishLine();
                 }
 
                 // Clears newwin first, so it holds only this line's payout.
-                jik.blinkline = 0;
-                jik.sidepay = 2;
+                owner.blinkline = 0;
+                owner.sidepay = 2;
                 init.newwin = 0;
-                jik.initscript.lineside = 2;
+                owner.initscript.lineside = 2;
 
                 // While help is active, no symbols are checked. After a 0.1 s wait, state 2 starts
                 // pause_line01rtl instead.
@@ -42,29 +42,29 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
                 }
 
                 // 1000 means no win yet. CheckSymbol sets it to 1 on any win.
-                jik.initscript.linecheck = 1000;
+                owner.initscript.linecheck = 1000;
 
                 Material[] symbolMats =
                 {
-                    jik.initscript.symb1spriteMaterial,
-                    jik.initscript.symb2spriteMaterial,
-                    jik.initscript.symb3spriteMaterial,
-                    jik.initscript.symb4spriteMaterial,
-                    jik.initscript.symb5spriteMaterial,
-                    jik.initscript.symb6spriteMaterial,
-                    jik.initscript.symb7spriteMaterial,
-                    jik.initscript.symb8spriteMaterial
+                    owner.initscript.symb1spriteMaterial,
+                    owner.initscript.symb2spriteMaterial,
+                    owner.initscript.symb3spriteMaterial,
+                    owner.initscript.symb4spriteMaterial,
+                    owner.initscript.symb5spriteMaterial,
+                    owner.initscript.symb6spriteMaterial,
+                    owner.initscript.symb7spriteMaterial,
+                    owner.initscript.symb8spriteMaterial
                 };
                 AudioClip[] symbolSnds =
                 {
-                    jik.initscript.symb1snd,
-                    jik.initscript.symb2snd,
-                    jik.initscript.symb3snd,
-                    jik.initscript.symb4snd,
-                    jik.initscript.symb5snd,
-                    jik.initscript.symb6snd,
-                    jik.initscript.symb7snd,
-                    jik.initscript.symb8snd
+                    owner.initscript.symb1snd,
+                    owner.initscript.symb2snd,
+                    owner.initscript.symb3snd,
+                    owner.initscript.symb4snd,
+                    owner.initscript.symb5snd,
+                    owner.initscript.symb6snd,
+                    owner.initscript.symb7snd,
+                    owner.initscript.symb8snd
                 };
 
                 // Symbols run from 1 to 8, and 0 is the wild. At most one symbol can win a line,
@@ -75,16 +75,16 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
                 }
 
                 // A value still at 1000 means no symbol won on this line.
-                if (jik.initscript.linecheck == 1000)
+                if (owner.initscript.linecheck == 1000)
                 {
-                    if (init.nrwlines > jik.currentline)
+                    if (init.nrwlines > owner.currentline)
                     {
-                        jik.checknextline();
+                        owner.checknextline();
                     }
                     else
                     {
                         ResetLines();
-                        jik.StartCoroutine_Auto(jik.scatter.checkscatter());
+                        owner.StartCoroutine_Auto(owner.scatter.checkscatter());
                     }
                 }
 
@@ -97,10 +97,10 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
             /// </summary>
             private void CheckSymbol(int symbol, Material symbolMat, AudioClip symbolSnd, int twoPay, int thirdPay)
             {
-                Material wildMat = jik.initscript.symbwildspriteMaterial;
-                int reel3 = jik.symb3val;
-                int reel2 = jik.symb2val;
-                int reel1 = jik.symb1val;
+                Material wildMat = owner.initscript.symbwildspriteMaterial;
+                int reel3 = owner.symb3val;
+                int reel2 = owner.symb2val;
+                int reel1 = owner.symb1val;
 
                 // A wild on one right reel stands in for the symbol. Two wilds on the right reels
                 // are handled below.
@@ -110,28 +110,28 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
 
                 if (pair)
                 {
-                    jik.initscript.linecheck = 1;
-                    jik.symb3.renderer.material = reel3 == 0 ? wildMat : symbolMat;
-                    jik.symb2.renderer.material = reel2 == 0 ? wildMat : symbolMat;
-                    jik.initscript.wline1 = 1;
+                    owner.initscript.linecheck = 1;
+                    owner.symb3.renderer.material = reel3 == 0 ? wildMat : symbolMat;
+                    owner.symb2.renderer.material = reel2 == 0 ? wildMat : symbolMat;
+                    owner.initscript.wline1 = 1;
                     init.newwin += twoPay;
-                    jik.StartCoroutine_Auto(jik.Aniw3p2());
-                    jik.StartCoroutine_Auto(jik.Aniw2p2());
-                    jik.l1p3.renderer.material = jik.linecolMat;
-                    jik.l1p2.renderer.material = jik.linecolMat;
-                    AudioSource.PlayClipAtPoint(symbolSnd, new Vector3(250f, 0f, 220f), jik.initscript.volume);
+                    owner.StartCoroutine_Auto(owner.Aniw3p2());
+                    owner.StartCoroutine_Auto(owner.Aniw2p2());
+                    owner.l1p3.renderer.material = owner.linecolMat;
+                    owner.l1p2.renderer.material = owner.linecolMat;
+                    AudioSource.PlayClipAtPoint(symbolSnd, new Vector3(250f, 0f, 220f), owner.initscript.volume);
                     // For example, symbol 1 pays 20 for the pair and 20 + 30 = 50 when reel 1
                     // matches too.
                     if (reel1 == 0 || reel1 == symbol)
                     {
-                        jik.l1p1.renderer.material = jik.linecolMat;
+                        owner.l1p1.renderer.material = owner.linecolMat;
                         init.newwin += thirdPay;
-                        jik.symb1.renderer.material = reel1 == 0 ? wildMat : symbolMat;
-                        jik.StartCoroutine_Auto(jik.Aniw1p2());
+                        owner.symb1.renderer.material = reel1 == 0 ? wildMat : symbolMat;
+                        owner.StartCoroutine_Auto(owner.Aniw1p2());
                     }
                     else
                     {
-                        jik.l1p1.renderer.material = jik.linegreyMat;
+                        owner.l1p1.renderer.material = owner.linegreyMat;
                     }
                 }
 
@@ -139,19 +139,19 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
                 // three-reel amount.
                 if (reel3 == 0 && reel2 == 0 && reel1 == symbol)
                 {
-                    jik.initscript.linecheck = 1;
-                    jik.symb3.renderer.material = wildMat;
-                    jik.symb2.renderer.material = wildMat;
-                    jik.symb1.renderer.material = symbolMat;
-                    jik.initscript.wline1 = 1;
+                    owner.initscript.linecheck = 1;
+                    owner.symb3.renderer.material = wildMat;
+                    owner.symb2.renderer.material = wildMat;
+                    owner.symb1.renderer.material = symbolMat;
+                    owner.initscript.wline1 = 1;
                     init.newwin += twoPay + thirdPay;
-                    jik.StartCoroutine_Auto(jik.Aniw3p2());
-                    jik.StartCoroutine_Auto(jik.Aniw2p2());
-                    jik.StartCoroutine_Auto(jik.Aniw1p2());
-                    jik.l1p3.renderer.material = jik.linecolMat;
-                    jik.l1p2.renderer.material = jik.linecolMat;
-                    jik.l1p1.renderer.material = jik.linecolMat;
-                    AudioSource.PlayClipAtPoint(symbolSnd, new Vector3(250f, 0f, 220f), jik.initscript.volume);
+                    owner.StartCoroutine_Auto(owner.Aniw3p2());
+                    owner.StartCoroutine_Auto(owner.Aniw2p2());
+                    owner.StartCoroutine_Auto(owner.Aniw1p2());
+                    owner.l1p3.renderer.material = owner.linecolMat;
+                    owner.l1p2.renderer.material = owner.linecolMat;
+                    owner.l1p1.renderer.material = owner.linecolMat;
+                    AudioSource.PlayClipAtPoint(symbolSnd, new Vector3(250f, 0f, 220f), owner.initscript.volume);
                 }
             }
 
@@ -161,27 +161,27 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
             /// </summary>
             private void ResetLines()
             {
-                jik.l1p3.renderer.material = jik.linetransMat;
-                jik.l1p2.renderer.material = jik.linetransMat;
-                jik.l1p1.renderer.material = jik.linetransMat;
+                owner.l1p3.renderer.material = owner.linetransMat;
+                owner.l1p2.renderer.material = owner.linetransMat;
+                owner.l1p1.renderer.material = owner.linetransMat;
 
                 Renderer[] winLines =
                 {
-                    jik.wl_line1.renderer,
-                    jik.wl_line2.renderer,
-                    jik.wl_line3.renderer,
-                    jik.wl_line4.renderer,
-                    jik.wl_line5.renderer,
-                    jik.wl_line6.renderer,
-                    jik.wl_line7.renderer,
-                    jik.wl_line8.renderer,
-                    jik.wl_line9.renderer,
-                    jik.wl_line10.renderer,
-                    jik.wl_line11.renderer,
-                    jik.wl_line12.renderer,
-                    jik.wl_line13.renderer,
-                    jik.wl_line14.renderer,
-                    jik.wl_line15.renderer
+                    owner.wl_line1.renderer,
+                    owner.wl_line2.renderer,
+                    owner.wl_line3.renderer,
+                    owner.wl_line4.renderer,
+                    owner.wl_line5.renderer,
+                    owner.wl_line6.renderer,
+                    owner.wl_line7.renderer,
+                    owner.wl_line8.renderer,
+                    owner.wl_line9.renderer,
+                    owner.wl_line10.renderer,
+                    owner.wl_line11.renderer,
+                    owner.wl_line12.renderer,
+                    owner.wl_line13.renderer,
+                    owner.wl_line14.renderer,
+                    owner.wl_line15.renderer
                 };
                 foreach (Renderer line in winLines)
                 {
@@ -199,7 +199,7 @@ public partial class checklines3reels_lvl07 : MonoBehaviour
             {
                 if (init.newwin > 0)
                 {
-                    jik.winpres();
+                    owner.winpres();
                 }
                 YieldDefault(1);
                 return false;

@@ -13,28 +13,28 @@ public partial class checklines3reels_lvl07
 
 	internal sealed partial class LineAnimationGenerator
 	{
-		internal checklines3reels_lvl07 jff;
+		internal checklines3reels_lvl07 owner;
 
 		public LineAnimationGenerator(checklines3reels_lvl07 self_)
 		{
-			jff = self_;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new LineAnimationEnumerator(jff);
+			return new LineAnimationEnumerator(owner);
 		}
 
 		internal sealed partial class LineAnimationEnumerator
 		{
-			internal checklines3reels_lvl07 jff;
+			internal checklines3reels_lvl07 owner;
 			internal int ilf, ilg, ilh;
 			internal float ili, ilj, ilm, iln;
 			internal Vector2 ilk, ill;
 
 			public LineAnimationEnumerator(checklines3reels_lvl07 self_)
 			{
-				jff = self_;
+				owner = self_;
 			}
 		}
 	}

@@ -26,36 +26,36 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        cob.StartCoroutine_Auto(cob.pause_line01());
+                        owner.StartCoroutine_Auto(owner.pause_line01());
                         FinishLine();
                         return false;
                 }
-                cob.sidepay = 1;
+                owner.sidepay = 1;
                 // Reset so newwin holds only this line's win, which FinishLine tests before
                 // calling winpres.
                 init.newwin = 0;
-                cob.initscript.lineside = 1;
+                owner.initscript.lineside = 1;
                 if (init.helpaktiv == 0)
                 {
                     // 1000 marks "no payout yet". Each pay path overwrites it, so the test after
                     // the loop detects a losing line.
-                    cob.initscript.linecheck = 1000;
+                    owner.initscript.linecheck = 1000;
                     // At most one symbol can pay here. PayThree needs a non-wild of that symbol in
                     // the first three reels. PayFour and PayFive need all three to be wild, and
                     // they differ on whether reel 4 holds the symbol or a wild.
                     for (int symbol = 1; symbol <= 8; symbol++)
                         CheckSymbol(symbol);
-                    if (cob.initscript.linecheck == 1000)
+                    if (owner.initscript.linecheck == 1000)
                     {
                         if (init.paysides == 1)
                         {
-                            if (init.nrwlines > cob.currentline)
-                                cob.checknextline();
+                            if (init.nrwlines > owner.currentline)
+                                owner.checknextline();
                             else
                                 ClearLinesAndCheckScatter();
                         }
                         else
-                            cob.StartCoroutine_Auto(cob.checkline01rtl());
+                            owner.StartCoroutine_Auto(owner.checkline01rtl());
                     }
                     FinishLine();
                     return false;
@@ -66,7 +66,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             private void FinishLine()
             {
                 if (init.newwin > 0)
-                    cob.winpres();
+                    owner.winpres();
                 // Sets state 1, so any later MoveNext returns false.
                 YieldDefault(1);
             }
@@ -93,32 +93,32 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             /// </summary>
             private void PayThree(int symbol)
             {
-                cob.initscript.linecheck = 1;
+                owner.initscript.linecheck = 1;
                 for (int reel = 0; reel < 3; reel++)
                     SymbolRenderer(reel).material = MaterialFor(reel, symbol);
-                cob.initscript.wline1 = 1;
+                owner.initscript.wline1 = 1;
                 // symbol runs 1..8, so symbol - 1 indexes the 8-entry tables.
                 init.newwin += ThreePay[symbol - 1];
                 for (int reel = 0; reel < 3; reel++)
                     StartAnimation(reel);
                 for (int reel = 0; reel < 3; reel++)
-                    LinePiece(reel).material = cob.linecolMat;
+                    LinePiece(reel).material = owner.linecolMat;
                 PlaySound(symbol);
                 if (Matches(3, symbol))
                 {
                     StartAnimation(3);
-                    LinePiece(3).material = cob.linecolMat;
+                    LinePiece(3).material = owner.linecolMat;
                     init.newwin += ExtraPay[symbol - 1];
                     SymbolRenderer(3).material = MaterialFor(3, symbol);
                     if (Matches(4, symbol))
                         PayFifthReel(symbol);
                     else
-                        LinePiece(4).material = cob.linegreyMat;
+                        LinePiece(4).material = owner.linegreyMat;
                 }
                 else
                 {
-                    LinePiece(3).material = cob.linegreyMat;
-                    LinePiece(4).material = cob.linegreyMat;
+                    LinePiece(3).material = owner.linegreyMat;
+                    LinePiece(4).material = owner.linegreyMat;
                 }
             }
 
@@ -127,27 +127,27 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             /// </summary>
             private void PayFour(int symbol)
             {
-                cob.initscript.linecheck = 101;
+                owner.initscript.linecheck = 101;
                 for (int reel = 0; reel < 3; reel++)
-                    SymbolRenderer(reel).material = cob.initscript.symbwildspriteMaterial;
+                    SymbolRenderer(reel).material = owner.initscript.symbwildspriteMaterial;
                 SymbolRenderer(3).material = SymbolMaterial(symbol);
-                cob.initscript.wline1 = 1;
+                owner.initscript.wline1 = 1;
                 init.newwin += FourPay[symbol - 1];
                 for (int reel = 0; reel < 4; reel++)
                     StartAnimation(reel);
                 for (int reel = 0; reel < 4; reel++)
-                    LinePiece(reel).material = cob.linecolMat;
+                    LinePiece(reel).material = owner.linecolMat;
                 PlaySound(symbol);
                 if (Matches(4, symbol))
                     PayFifthReel(symbol);
                 else
-                    LinePiece(4).material = cob.linegreyMat;
+                    LinePiece(4).material = owner.linegreyMat;
             }
 
             private void PayFifthReel(int symbol)
             {
                 StartAnimation(4);
-                LinePiece(4).material = cob.linecolMat;
+                LinePiece(4).material = owner.linecolMat;
                 init.newwin += ExtraPay[symbol - 1];
                 SymbolRenderer(4).material = MaterialFor(4, symbol);
             }
@@ -161,13 +161,13 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
                 for (int reel = 0; reel < 5; reel++)
                     StartAnimation(reel);
                 for (int reel = 0; reel < 5; reel++)
-                    LinePiece(reel).material = cob.linecolMat;
-                cob.initscript.linecheck = 101;
+                    LinePiece(reel).material = owner.linecolMat;
+                owner.initscript.linecheck = 101;
                 for (int reel = 0; reel < 4; reel++)
-                    SymbolRenderer(reel).material = cob.initscript.symbwildspriteMaterial;
+                    SymbolRenderer(reel).material = owner.initscript.symbwildspriteMaterial;
                 SymbolRenderer(4).material = SymbolMaterial(symbol);
                 PlaySound(symbol);
-                cob.initscript.wline1 = 1;
+                owner.initscript.wline1 = 1;
                 init.newwin += FivePay[symbol - 1];
             }
 
@@ -178,42 +178,42 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             /// </summary>
             private void ClearLinesAndCheckScatter()
             {
-                cob.l1p5.renderer.material = cob.linetransMat;
-                cob.l1p4.renderer.material = cob.linetransMat;
-                cob.l1p3.renderer.material = cob.linetransMat;
-                cob.l1p2.renderer.material = cob.linetransMat;
-                cob.l1p1.renderer.material = cob.linetransMat;
-                cob.transreel1.renderer.material = cob.linetransMat;
-                cob.transreel2.renderer.material = cob.linetransMat;
-                cob.transreel3.renderer.material = cob.linetransMat;
-                cob.transreel4.renderer.material = cob.linetransMat;
-                cob.transreel5.renderer.material = cob.linetransMat;
-                SetOpaque(cob.wl_line1.renderer);
-                SetOpaque(cob.wl_line2.renderer);
-                SetOpaque(cob.wl_line3.renderer);
-                SetOpaque(cob.wl_line4.renderer);
-                SetOpaque(cob.wl_line5.renderer);
-                SetOpaque(cob.wl_line6.renderer);
-                SetOpaque(cob.wl_line7.renderer);
-                SetOpaque(cob.wl_line8.renderer);
-                SetOpaque(cob.wl_line9.renderer);
-                SetOpaque(cob.wl_line10.renderer);
-                SetOpaque(cob.wl_line11.renderer);
-                SetOpaque(cob.wl_line12.renderer);
-                SetOpaque(cob.wl_line13.renderer);
-                SetOpaque(cob.wl_line14.renderer);
-                SetOpaque(cob.wl_line15.renderer);
-                SetOpaque(cob.wl_line16.renderer);
-                SetOpaque(cob.wl_line17.renderer);
-                SetOpaque(cob.wl_line18.renderer);
-                SetOpaque(cob.wl_line19.renderer);
-                SetOpaque(cob.wl_line20.renderer);
-                SetOpaque(cob.wl_line21.renderer);
-                SetOpaque(cob.wl_line22.renderer);
-                SetOpaque(cob.wl_line23.renderer);
-                SetOpaque(cob.wl_line24.renderer);
-                SetOpaque(cob.wl_line25.renderer);
-                cob.StartCoroutine_Auto(cob.scatter.checkscatter());
+                owner.l1p5.renderer.material = owner.linetransMat;
+                owner.l1p4.renderer.material = owner.linetransMat;
+                owner.l1p3.renderer.material = owner.linetransMat;
+                owner.l1p2.renderer.material = owner.linetransMat;
+                owner.l1p1.renderer.material = owner.linetransMat;
+                owner.transreel1.renderer.material = owner.linetransMat;
+                owner.transreel2.renderer.material = owner.linetransMat;
+                owner.transreel3.renderer.material = owner.linetransMat;
+                owner.transreel4.renderer.material = owner.linetransMat;
+                owner.transreel5.renderer.material = owner.linetransMat;
+                SetOpaque(owner.wl_line1.renderer);
+                SetOpaque(owner.wl_line2.renderer);
+                SetOpaque(owner.wl_line3.renderer);
+                SetOpaque(owner.wl_line4.renderer);
+                SetOpaque(owner.wl_line5.renderer);
+                SetOpaque(owner.wl_line6.renderer);
+                SetOpaque(owner.wl_line7.renderer);
+                SetOpaque(owner.wl_line8.renderer);
+                SetOpaque(owner.wl_line9.renderer);
+                SetOpaque(owner.wl_line10.renderer);
+                SetOpaque(owner.wl_line11.renderer);
+                SetOpaque(owner.wl_line12.renderer);
+                SetOpaque(owner.wl_line13.renderer);
+                SetOpaque(owner.wl_line14.renderer);
+                SetOpaque(owner.wl_line15.renderer);
+                SetOpaque(owner.wl_line16.renderer);
+                SetOpaque(owner.wl_line17.renderer);
+                SetOpaque(owner.wl_line18.renderer);
+                SetOpaque(owner.wl_line19.renderer);
+                SetOpaque(owner.wl_line20.renderer);
+                SetOpaque(owner.wl_line21.renderer);
+                SetOpaque(owner.wl_line22.renderer);
+                SetOpaque(owner.wl_line23.renderer);
+                SetOpaque(owner.wl_line24.renderer);
+                SetOpaque(owner.wl_line25.renderer);
+                owner.StartCoroutine_Auto(owner.scatter.checkscatter());
             }
 
             private static void SetOpaque(UnityEngine.Renderer target)
@@ -234,12 +234,12 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
 
             private UnityEngine.Material MaterialFor(int reel, int symbol)
             {
-                return SymbolValue(reel) == 0 ? cob.initscript.symbwildspriteMaterial : SymbolMaterial(symbol);
+                return SymbolValue(reel) == 0 ? owner.initscript.symbwildspriteMaterial : SymbolMaterial(symbol);
             }
 
             private void PlaySound(int symbol)
             {
-                UnityEngine.AudioSource.PlayClipAtPoint(SymbolSound(symbol), new UnityEngine.Vector3(250, 0, 220), cob.initscript.volume);
+                UnityEngine.AudioSource.PlayClipAtPoint(SymbolSound(symbol), new UnityEngine.Vector3(250, 0, 220), owner.initscript.volume);
             }
 
             private int SymbolValue(int reel)
@@ -248,11 +248,11 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
                 // renderer, line-piece and animation lookups below.
                 switch (reel)
                 {
-                    case 0: return cob.symb1val;
-                    case 1: return cob.symb2val;
-                    case 2: return cob.symb3val;
-                    case 3: return cob.symb4val;
-                    default: return cob.symb5val;
+                    case 0: return owner.symb1val;
+                    case 1: return owner.symb2val;
+                    case 2: return owner.symb3val;
+                    case 3: return owner.symb4val;
+                    default: return owner.symb5val;
                 }
             }
 
@@ -260,11 +260,11 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             {
                 switch (reel)
                 {
-                    case 0: return cob.symb1.renderer;
-                    case 1: return cob.symb2.renderer;
-                    case 2: return cob.symb3.renderer;
-                    case 3: return cob.symb4.renderer;
-                    default: return cob.symb5.renderer;
+                    case 0: return owner.symb1.renderer;
+                    case 1: return owner.symb2.renderer;
+                    case 2: return owner.symb3.renderer;
+                    case 3: return owner.symb4.renderer;
+                    default: return owner.symb5.renderer;
                 }
             }
 
@@ -272,11 +272,11 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             {
                 switch (reel)
                 {
-                    case 0: return cob.l1p1.renderer;
-                    case 1: return cob.l1p2.renderer;
-                    case 2: return cob.l1p3.renderer;
-                    case 3: return cob.l1p4.renderer;
-                    default: return cob.l1p5.renderer;
+                    case 0: return owner.l1p1.renderer;
+                    case 1: return owner.l1p2.renderer;
+                    case 2: return owner.l1p3.renderer;
+                    case 3: return owner.l1p4.renderer;
+                    default: return owner.l1p5.renderer;
                 }
             }
 
@@ -284,11 +284,11 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             {
                 switch (reel)
                 {
-                    case 0: cob.StartCoroutine_Auto(cob.Aniw1p2()); break;
-                    case 1: cob.StartCoroutine_Auto(cob.Aniw2p2()); break;
-                    case 2: cob.StartCoroutine_Auto(cob.Aniw3p2()); break;
-                    case 3: cob.StartCoroutine_Auto(cob.Aniw4p2()); break;
-                    default: cob.StartCoroutine_Auto(cob.Aniw5p2()); break;
+                    case 0: owner.StartCoroutine_Auto(owner.Aniw1p2()); break;
+                    case 1: owner.StartCoroutine_Auto(owner.Aniw2p2()); break;
+                    case 2: owner.StartCoroutine_Auto(owner.Aniw3p2()); break;
+                    case 3: owner.StartCoroutine_Auto(owner.Aniw4p2()); break;
+                    default: owner.StartCoroutine_Auto(owner.Aniw5p2()); break;
                 }
             }
 
@@ -297,14 +297,14 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
                 // Any value outside 1..7 falls through to symbol 8.
                 switch (symbol)
                 {
-                    case 1: return cob.initscript.symb1spriteMaterial;
-                    case 2: return cob.initscript.symb2spriteMaterial;
-                    case 3: return cob.initscript.symb3spriteMaterial;
-                    case 4: return cob.initscript.symb4spriteMaterial;
-                    case 5: return cob.initscript.symb5spriteMaterial;
-                    case 6: return cob.initscript.symb6spriteMaterial;
-                    case 7: return cob.initscript.symb7spriteMaterial;
-                    default: return cob.initscript.symb8spriteMaterial;
+                    case 1: return owner.initscript.symb1spriteMaterial;
+                    case 2: return owner.initscript.symb2spriteMaterial;
+                    case 3: return owner.initscript.symb3spriteMaterial;
+                    case 4: return owner.initscript.symb4spriteMaterial;
+                    case 5: return owner.initscript.symb5spriteMaterial;
+                    case 6: return owner.initscript.symb6spriteMaterial;
+                    case 7: return owner.initscript.symb7spriteMaterial;
+                    default: return owner.initscript.symb8spriteMaterial;
                 }
             }
 
@@ -312,14 +312,14 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour
             {
                 switch (symbol)
                 {
-                    case 1: return cob.initscript.symb1snd;
-                    case 2: return cob.initscript.symb2snd;
-                    case 3: return cob.initscript.symb3snd;
-                    case 4: return cob.initscript.symb4snd;
-                    case 5: return cob.initscript.symb5snd;
-                    case 6: return cob.initscript.symb6snd;
-                    case 7: return cob.initscript.symb7snd;
-                    default: return cob.initscript.symb8snd;
+                    case 1: return owner.initscript.symb1snd;
+                    case 2: return owner.initscript.symb2snd;
+                    case 3: return owner.initscript.symb3snd;
+                    case 4: return owner.initscript.symb4snd;
+                    case 5: return owner.initscript.symb5snd;
+                    case 6: return owner.initscript.symb6snd;
+                    case 7: return owner.initscript.symb7snd;
+                    default: return owner.initscript.symb8snd;
                 }
             }
         }

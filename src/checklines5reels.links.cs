@@ -21,11 +21,11 @@ public partial class checklines5reels
 
 		internal sealed partial class Checkline01Enumerator
 		{
-			internal checklines5reels cob;
+			internal checklines5reels owner;
 
 			public Checkline01Enumerator(checklines5reels self_)
 			{
-				cob = self_;
+				owner = self_;
 			}
 		}
 	}

@@ -444,16 +444,16 @@ public partial class checklines5reels_zod : MonoBehaviour
     [Serializable]
     internal sealed partial class Aniw3p2Generator : GenericGenerator<WaitForSeconds>
     {
-        internal checklines5reels_zod ffn;
+        internal checklines5reels_zod owner;
 
         public Aniw3p2Generator(checklines5reels_zod self_)
         {
-            ffn = self_;
+            owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Aniw3p2Enumerator(ffn);
+            return new Aniw3p2Enumerator(owner);
         }
     }
 }

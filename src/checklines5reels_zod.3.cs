@@ -194,16 +194,16 @@ public partial class checklines5reels_zod : MonoBehaviour
 	[Serializable]
 	internal sealed partial class Checkline01Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal checklines5reels_zod hha;
+		internal checklines5reels_zod owner;
 
 		public Checkline01Generator(checklines5reels_zod self_)
 		{
-			hha = self_;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Checkline01Enumerator(hha);
+			return new Checkline01Enumerator(owner);
 		}
 
 		[Serializable]
@@ -309,14 +309,14 @@ public partial class checklines5reels_zod : MonoBehaviour
 
 			internal UnityEngine.Color hiy;
 
-			internal checklines5reels_zod hiz;
+			internal checklines5reels_zod owner;
 
 			/// <summary>
 			/// Only the owner is set here; all int and Color fields start at their default values.
 			/// </summary>
 			public Checkline01Enumerator(checklines5reels_zod self_)
 			{
-				hiz = self_;
+				owner = self_;
 			}
 		}
 	}

@@ -22,11 +22,11 @@ public partial class checklines5reels_zod
 
 		internal sealed partial class Checkline01rtlEnumerator
 		{
-			internal checklines5reels_zod hkz;
+			internal checklines5reels_zod owner;
 
 			public Checkline01rtlEnumerator(checklines5reels_zod self_)
 			{
-				hkz = self_;
+				owner = self_;
 			}
 		}
 	}
@@ -39,7 +39,7 @@ public partial class checklines5reels_zod
 
 			public override bool MoveNext()
 			{
-				if (body == null) body = hiz.checkline01();
+				if (body == null) body = owner.checkline01();
 				return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
 			}
 		}
