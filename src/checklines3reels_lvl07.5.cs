@@ -48,18 +48,18 @@ setlinealpha(lines[k], k + 1 == owner.currentline ? 1 : 0);
 }
 }
 owner.aniline=1;
-this.ilf=owner.initscript.uvAnimationTileX;
-this.ilg=owner.initscript.uvAnimationTileY;
-this.ilh=0;
-this.ili=owner.initscript.posx;
-this.ilj=owner.initscript.posy;
-this.ilk=new Vector2(this.ili, this.ilj);
+this.uvAnimationTileX=owner.initscript.uvAnimationTileX;
+this.uvAnimationTileY=owner.initscript.uvAnimationTileY;
+this.steps=0;
+this.posx=owner.initscript.posx;
+this.posy=owner.initscript.posy;
+this.offset=new Vector2(this.posx, this.posy);
 // One frame of the sheet, e.g. 4×2 tiles gives scale (0.25, 0.5).
-this.ill=new Vector2(1f / this.ilf, 1f / this.ilg);
-this.ilm=owner.initscript.movex;
-this.iln=owner.initscript.movey;
-owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
-owner.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+this.size=new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
+this.movex=owner.initscript.movex;
+this.movey=owner.initscript.movey;
+owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.offset);
+owner.symb2.renderer.material.SetTextureScale("_MainTex", this.size);
 return this.nextstep();
 }
 return Yield(7, new WaitForSeconds(0.03f));
@@ -67,32 +67,32 @@ return Yield(7, new WaitForSeconds(0.03f));
 
 private bool nextstep() {
 // After the last frame, state 1 is set so the next resume ends the coroutine.
-if (this.ilh >= owner.initscript.stepsfinal) {
+if (this.steps >= owner.initscript.stepsfinal) {
 YieldDefault(1);
 return false;
 }
 // While help is open, neither the offset nor the step count advances, so the animation pauses but
 // still polls every 0.03 s.
 if (init.helpaktiv == 0) {
-this.ili += this.ilm;
+this.posx += this.movex;
 // Past maxmovex the sheet wraps: column back to 0, row lowered by posyminus.
-if (this.ili > owner.initscript.maxmovex)
+if (this.posx > owner.initscript.maxmovex)
 {
-this.ili=0;
-this.ilj-=owner.initscript.posyminus;
+this.posx=0;
+this.posy-=owner.initscript.posyminus;
 }
 // Move the material's texture offset
-this.ilk = new Vector2(this.ili, this.ilj);
-owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.ilk);
+this.offset = new Vector2(this.posx, this.posy);
+owner.symb2.renderer.material.SetTextureOffset("_MainTex", this.offset);
 
 // Recalculate and assign the correct scale
-owner.symb2.renderer.material.SetTextureScale("_MainTex", this.ill);
+owner.symb2.renderer.material.SetTextureScale("_MainTex", this.size);
 
 // Move forward a step
-this.ilh++;
+this.steps++;
 
 // Check if the last animation frame is reached
-if (this.ilh == owner.initscript.stepsfinal) {
+if (this.steps == owner.initscript.stepsfinal) {
 owner.aniline = 0;
 owner.l1p3.renderer.material = owner.linetransMat;
 owner.l1p2.renderer.material = owner.linetransMat;

@@ -28,9 +28,9 @@ public partial class checklines3reels_lvl07
 		internal sealed partial class LineAnimationEnumerator
 		{
 			internal checklines3reels_lvl07 owner;
-			internal int ilf, ilg, ilh;
-			internal float ili, ilj, ilm, iln;
-			internal Vector2 ilk, ill;
+			internal int uvAnimationTileX, uvAnimationTileY, steps;
+			internal float posx, posy, movex, movey;
+			internal Vector2 offset, size;
 
 			public LineAnimationEnumerator(checklines3reels_lvl07 self_)
 			{
