@@ -70,36 +70,6 @@ public partial class checklines3reels : MonoBehaviour
         [System.Serializable]
         internal sealed partial class Checkline01Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal int lineIndex1;
-            internal Color lineColor1;
-            internal int lineIndex2;
-            internal Color lineColor2;
-            internal int lineIndex3;
-            internal Color lineColor3;
-            internal int lineIndex4;
-            internal Color lineColor4;
-            internal int lineIndex5;
-            internal Color lineColor5;
-            internal int lineIndex6;
-            internal Color lineColor6;
-            internal int lineIndex7;
-            internal Color lineColor7;
-            internal int lineIndex8;
-            internal Color lineColor8;
-            internal int lineIndex9;
-            internal Color lineColor9;
-            internal int lineIndex10;
-            internal Color lineColor10;
-            internal int lineIndex11;
-            internal Color lineColor11;
-            internal int lineIndex12;
-            internal Color lineColor12;
-            internal int lineIndex13;
-            internal Color lineColor13;
-            internal int lineIndex14;
-            internal Color lineColor14;
-            internal int lineIndex15;
-            internal Color lineColor15;
             internal checklines3reels owner;
 
             public Checkline01Enumerator(checklines3reels self_)
