@@ -99,7 +99,7 @@ public partial class checklines3reels_lvl07 : MonoBehaviour {
         // Reset so the next line check starts its total from zero; lastwin keeps the running sum
         // shown in Guinewwin.
         init.newwin = 0;
-        // The line animation (LineAnimationGenerator, .5) shows the win, then hands on to the next check.
+        // The line animation (LineAnimationGenerator) shows the win, then hands on to the next check.
         StartCoroutine(new LineAnimationGenerator(this).GetEnumerator());
     }
 

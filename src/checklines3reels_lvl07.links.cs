@@ -1,5 +1,5 @@
-// Joins the pieces of checklines3reels_lvl07: the owner and fields of LineAnimationGenerator/LineAnimationEnumerator (.5), and the
-// right-to-left line check, whose fullest copy is the generator Checkline01rtlGenerator/Checkline01rtlEnumerator (.8, .9).
+// Joins the pieces of checklines3reels_lvl07: the owner and fields of LineAnimationGenerator, and
+// the right-to-left line check, whose fullest copy is the generator Checkline01rtlGenerator.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

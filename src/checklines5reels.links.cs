@@ -1,5 +1,5 @@
-// Joins the pieces of checklines5reels: the owner of the line-1 check (.4), and the symbol
-// animation Aniw3p2Enumerator on reel 3 that Aniw3p2 runs through the generator Aniw3p2Generator (.2).
+// Joins the pieces of checklines5reels: the owner of the line-1 check Checkline01Generator, and
+// the symbol animation on reel 3 that Aniw3p2 runs through the generator Aniw3p2Generator.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -50,7 +50,7 @@ public partial class checklines5reels
 	}
 }
 
-// The line animation of the five reels, as checklines3reels.lineanimation (.4) runs it on three:
+// The line animation of the five reels, as checklines3reels.lineanimation runs it on three:
 // only the won line lit (its rows on the reel overlays), the middle symbol animated, then the
 // hand-on to the right-to-left check, the next line, the wild pays or the scatter check.
 public partial class checklines5reels

@@ -1,8 +1,9 @@
 // The line animation of checklines5reels_zod, which its fields aniline, transreel1..5 and
 // pos1light..pos3light are kept for and no piece holds: the 5-reel form of lineanimation in
-// checklines3reels.4.cs (and LineAnimationGenerator/LineAnimationEnumerator in checklines3reels_lvl07.5.cs). winpres starts it after a
-// line win; it shows that line, animates symb3, then hands on as those do: to the other side, the
-// next line or the scatter check, or (linecheck 101, leading wilds) to the wild pays.
+// checklines3reels.lineanimation.cs (and LineAnimationGenerator in checklines3reels_lvl07).
+// winpres starts it after a line win; it shows that line, animates symb3, then hands on as those
+// do: to the other side, the next line or the scatter check, or (linecheck 101, leading wilds) to
+// the wild pays.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,6 @@
-// Joins the pieces of checklines5reels_zod: the owner of the right-to-left check Checkline01rtlGenerator/Checkline01rtlEnumerator (.6), the
-// body of Checkline01Generator/Checkline01Enumerator (the left-to-right check of .4), and the symbol animation Aniw3p2Enumerator that Aniw3p2 runs.
+// Joins the pieces of checklines5reels_zod: the owner of the right-to-left check
+// Checkline01rtlGenerator, the body of Checkline01Generator (the left-to-right check
+// checkline01), and the symbol animation Aniw3p2Enumerator that Aniw3p2 runs.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Joins the pieces of feature1: the pick generator (.9) runs the coin-picking loop pickcoins (.3).
+// Joins the pieces of feature1: the pick generator PickGenerator runs the coin-picking loop pickcoins.
 using System.Collections;
 using UnityEngine;
 
