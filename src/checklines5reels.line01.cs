@@ -58,7 +58,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 			}
 			// The wait runs even while help is open, so the loop polls every 0.03 seconds until
 			// help closes.
-			yield return new UnityEngine.WaitForSeconds((float)0.03f);
+			yield return new UnityEngine.WaitForSeconds(0.03f);
 		}
 	}
 	
@@ -114,7 +114,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 ;
 				steps++;
 			}
-			yield return new UnityEngine.WaitForSeconds((float)0.03f);
+			yield return new UnityEngine.WaitForSeconds(0.03f);
 		}
 	}
 	
@@ -164,7 +164,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 ;
 				steps++;
 			}
-			yield return new UnityEngine.WaitForSeconds((float)0.03f);
+			yield return new UnityEngine.WaitForSeconds(0.03f);
 		}
 	}
 	
@@ -176,7 +176,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	{
 		winlight.renderer.material = wl_normMat
 ;
-		yield return new UnityEngine.WaitForSeconds((float)0.2f);
+		yield return new UnityEngine.WaitForSeconds(0.2f);
 		blinkline++;
 		// blinkwl01p2 does not restart this coroutine, so each call gives at most one relight.
 		if (blinkline < 3) StartCoroutine(blinkwl01p2());
@@ -186,7 +186,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	{
 		winlight.renderer.material = wl_lightMat
 ;
-		yield return new UnityEngine.WaitForSeconds((float)0.2f);
+		yield return new UnityEngine.WaitForSeconds(0.2f);
 	}
 	
 	/// <summary>
@@ -194,7 +194,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual System.Collections.IEnumerator pause_line012()
 	{
-		yield return new UnityEngine.WaitForSeconds((float)0.1f);
+		yield return new UnityEngine.WaitForSeconds(0.1f);
 		StartCoroutine(pause_line01());
 	}
 	
@@ -208,7 +208,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 	
 	public virtual System.Collections.IEnumerator pause_line01rtl2()
 	{
-		yield return new UnityEngine.WaitForSeconds((float)0.1f);
+		yield return new UnityEngine.WaitForSeconds(0.1f);
 		StartCoroutine(pause_line01rtl());
 	}
 	
@@ -255,7 +255,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 ;
 			l1p3.renderer.material = linecolMat
 ;
-			UnityEngine.AudioSource.PlayClipAtPoint(initscript.symb0snd, new UnityEngine.Vector3((int)250, (int)0, (int)220), initscript.volume)
+			UnityEngine.AudioSource.PlayClipAtPoint(initscript.symb0snd, new UnityEngine.Vector3(250, 0, 220), initscript.volume)
 ;
 			// The run stops at the first non-matching reel, so reel 5 counts only when reel 4
 			// matches; unreached segments are greyed.
@@ -338,7 +338,7 @@ public partial class checklines5reels : UnityEngine.MonoBehaviour {
 ;
 			l1p3.renderer.material = linecolMat
 ;
-			UnityEngine.AudioSource.PlayClipAtPoint(initscript.symb0snd, new UnityEngine.Vector3((int)250, (int)0, (int)220), initscript.volume)
+			UnityEngine.AudioSource.PlayClipAtPoint(initscript.symb0snd, new UnityEngine.Vector3(250, 0, 220), initscript.volume)
 ;
 			if (symb2val == 0)
 			{

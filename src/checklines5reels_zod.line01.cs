@@ -51,7 +51,7 @@ public partial class checklines5reels_zod : MonoBehaviour
                 steps++;
             }
 
-            yield return new WaitForSeconds((float) 0.03);
+            yield return new WaitForSeconds(0.03f);
         }
     }
 
@@ -97,7 +97,7 @@ public partial class checklines5reels_zod : MonoBehaviour
                 steps++;
             }
 
-            yield return new WaitForSeconds((float) 0.03);
+            yield return new WaitForSeconds(0.03f);
         }
     }
 
@@ -134,7 +134,7 @@ public partial class checklines5reels_zod : MonoBehaviour
                 steps++;
             }
 
-            yield return new WaitForSeconds((float) 0.03);
+            yield return new WaitForSeconds(0.03f);
         }
     }
 
@@ -146,7 +146,7 @@ public partial class checklines5reels_zod : MonoBehaviour
     public virtual IEnumerator blinkwl01p1()
     { 
         winlight.GetComponent<Renderer>().material = wl_normMat;
-        yield return new WaitForSeconds((float) 0.2);
+        yield return new WaitForSeconds(0.2f);
         blinkline++;
         if (blinkline < 3) StartCoroutine(blinkwl01p2());
     }
@@ -158,7 +158,7 @@ public partial class checklines5reels_zod : MonoBehaviour
     public virtual IEnumerator blinkwl01p2()
     { 
         winlight.GetComponent<Renderer>().material = wl_lightMat;
-        yield return new WaitForSeconds((float) 0.2);
+        yield return new WaitForSeconds(0.2f);
     }
 
     /// <summary>
@@ -167,7 +167,7 @@ public partial class checklines5reels_zod : MonoBehaviour
     /// </summary>
     public virtual IEnumerator pause_line012()
     { 
-        yield return new WaitForSeconds((float) 0.1);
+        yield return new WaitForSeconds(0.1f);
         StartCoroutine(pause_line01());
     }
 
@@ -185,7 +185,7 @@ public partial class checklines5reels_zod : MonoBehaviour
 
     public virtual IEnumerator pause_line01rtl2()
     { 
-        yield return new WaitForSeconds((float) 0.1);
+        yield return new WaitForSeconds(0.1f);
         StartCoroutine(pause_line01rtl());
     }
 

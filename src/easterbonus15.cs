@@ -41,7 +41,7 @@ public class easterbonus15 : MonoBehaviour
 		}
 		else
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			// Stays 1 until the blink sequence ends and is reset to 0 at the end.
 			init.helpaktiv = 1;
 			textpos1.text = happyeasterstrg;
@@ -63,7 +63,7 @@ public class easterbonus15 : MonoBehaviour
 			PlayerPrefs.Save();
 			StartCoroutine_Auto(initscript.savgamevals());
 			// Three off/on blinks of 0.25 s off and 0.75 s on, then everything is hidden.
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			textpos1.renderer.enabled = false;
 			textpos2.renderer.enabled = false;
 			yield return new WaitForSeconds(0.25f);

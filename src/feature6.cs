@@ -236,7 +236,7 @@ public class feature6 : MonoBehaviour
 	/// </summary>
 	public virtual void Anicatfollow()
 	{
-		global::UnityEngine.AudioSource.PlayClipAtPoint(this.fieldsnd, new Vector3(((float)250), ((float)0), ((float)220)), this.initscript.@volume);
+		global::UnityEngine.AudioSource.PlayClipAtPoint(this.fieldsnd, new Vector3(250, 0, 220), this.initscript.@volume);
 		int columns = 4;
 		int rows = 4;
 		float offsetX = 0;
@@ -302,7 +302,7 @@ public class feature6 : MonoBehaviour
 			offsetY = 0.25f;
 		}
 		Vector2 offsetValue = new Vector2(offsetX, offsetY);
-		Vector2 scaleValue = new Vector2(((float)1) / columns, ((float)1) / rows);
+		Vector2 scaleValue = new Vector2(1f / columns, 1f / rows);
 		this.objcat.renderer.material.SetTextureOffset("_MainTex", offsetValue);
 		this.objcat.renderer.material.SetTextureScale("_MainTex", scaleValue);
 	}
@@ -560,105 +560,105 @@ public class feature6 : MonoBehaviour
 	public virtual IEnumerator lightstop()
 	{
 		yield return new WaitForSeconds(0.05f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.05f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.05f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.1f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.1f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.1f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.15f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.15f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.15f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.2f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.2f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.2f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.3f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.3f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.4f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
@@ -668,68 +668,68 @@ public class feature6 : MonoBehaviour
 		// for the message.
 		if (this.poslight == 1)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos1));
+			init.freegames = init.freegames + this.valpos1;
 			this.freegames = this.valpos1;
 		}
 		if (this.poslight == 2)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos2));
+			init.freegames = init.freegames + this.valpos2;
 			this.freegames = this.valpos2;
 		}
 		if (this.poslight == 3)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos3));
+			init.freegames = init.freegames + this.valpos3;
 			this.freegames = this.valpos3;
 		}
 		if (this.poslight == 4)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos4));
+			init.freegames = init.freegames + this.valpos4;
 			this.freegames = this.valpos4;
 		}
 		if (this.poslight == 5)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos5));
+			init.freegames = init.freegames + this.valpos5;
 			this.freegames = this.valpos5;
 		}
 		if (this.poslight == 6)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos6));
+			init.freegames = init.freegames + this.valpos6;
 			this.freegames = this.valpos6;
 		}
 		if (this.poslight == 7)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos7));
+			init.freegames = init.freegames + this.valpos7;
 			this.freegames = this.valpos7;
 		}
 		if (this.poslight == 8)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos8));
+			init.freegames = init.freegames + this.valpos8;
 			this.freegames = this.valpos8;
 		}
 		if (this.poslight == 9)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos9));
+			init.freegames = init.freegames + this.valpos9;
 			this.freegames = this.valpos9;
 		}
 		if (this.poslight == 10)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos10));
+			init.freegames = init.freegames + this.valpos10;
 			this.freegames = this.valpos10;
 		}
 		if (this.poslight == 11)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos11));
+			init.freegames = init.freegames + this.valpos11;
 			this.freegames = this.valpos11;
 		}
 		if (this.poslight == 12)
 		{
-			init.freegames = ((int)(init.freegames + this.valpos12));
+			init.freegames = init.freegames + this.valpos12;
 			this.freegames = this.valpos12;
 		}
 		this.textspeech.text = this.youwinstrg + this.freegames.ToString() + this.freegamesstrg;
 		// This decrement is the only one. featurebuttons checks spins to decide whether to keep
 		// listening.
-		this.spins = ((int)(this.spins - 1));
+		this.spins = this.spins - 1;
 		this.textspininfo.text = this.spinsleftstrg + this.spins.ToString();
 		this.textfreegamestot.text = this.wonfreegamesstrg + init.freegames.ToString();
 		yield return new WaitForSeconds(1);
@@ -762,7 +762,7 @@ public class feature6 : MonoBehaviour
 		{
 			if (init.helpaktiv == 0)
 			{
-				this.poslight = ((int)(this.poslight + 1));
+				this.poslight = this.poslight + 1;
 				if (this.poslight > 12)
 				{
 					this.poslight = 1;
@@ -789,42 +789,42 @@ public class feature6 : MonoBehaviour
 		// Switching to catfollowmat before the first step means Anicatfollow's texture offset
 		// applies to the follow texture.
 		this.objcat.renderer.material = this.catfollowmat;
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.3f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.25f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.2f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.1f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
 		}
 		this.setposlight();
 		yield return new WaitForSeconds(0.05f);
-		this.poslight = ((int)(this.poslight + 1));
+		this.poslight = this.poslight + 1;
 		if (this.poslight > 12)
 		{
 			this.poslight = 1;
@@ -843,7 +843,7 @@ public class feature6 : MonoBehaviour
 		{
 			RaycastHit hitInfo = new RaycastHit();
 			Ray r = this.featurecam.ScreenPointToRay(global::UnityEngine.Input.mousePosition);
-			if (global::UnityEngine.Physics.Raycast(r, out hitInfo) && global::UnityEngine.Input.GetMouseButtonDown(((int)0)) && hitInfo.collider == this.startbutton.collider)
+			if (global::UnityEngine.Physics.Raycast(r, out hitInfo) && global::UnityEngine.Input.GetMouseButtonDown(0) && hitInfo.collider == this.startbutton.collider)
 			{
 				// Stop has to be tested before Start. Starting runs lightmovestart synchronously
 				// up to its first yield, which sets both flags to true. If the Start test came
@@ -852,14 +852,14 @@ public class feature6 : MonoBehaviour
 				{
 					this.startbutton.renderer.material = this.startinaktmat;
 					this.buttontext.text = "Start";
-					global::UnityEngine.AudioSource.PlayClipAtPoint(this.buttpushsnd, new Vector3(((float)250), ((float)0), ((float)220)), this.initscript.@volume);
+					global::UnityEngine.AudioSource.PlayClipAtPoint(this.buttpushsnd, new Vector3(250, 0, 220), this.initscript.@volume);
 					this.playspin = false;
 				}
 				// Not reached on the click that stopped the light, because playcycle stays true
 				// until lightstop has finished.
 				if (!this.playcycle && !this.playspin)
 				{
-					global::UnityEngine.AudioSource.PlayClipAtPoint(this.buttpushsnd, new Vector3(((float)250), ((float)0), ((float)220)), this.initscript.@volume);
+					global::UnityEngine.AudioSource.PlayClipAtPoint(this.buttpushsnd, new Vector3(250, 0, 220), this.initscript.@volume);
 					this.startbutton.renderer.material = this.stopnormmat;
 					this.buttontext.text = "STOP";
 					this.StartCoroutine(this.lightmovestart());

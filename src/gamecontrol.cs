@@ -1067,7 +1067,7 @@ public class gamecontrol : MonoBehaviour
     public virtual IEnumerator infotxtlvl()
     {
         // The cheer sound plays at a fixed world position rather than at the camera.
-        AudioSource.PlayClipAtPoint(hurraysnd, new Vector3((float)250, 0, 220), initscript.volume);
+        AudioSource.PlayClipAtPoint(hurraysnd, new Vector3(250, 0, 220), initscript.volume);
 	    // Sets the help flag so that the base buttons ignore spin, bet and the other guarded
 	    // buttons while the celebration runs.
 	    init.helpaktiv = 1;

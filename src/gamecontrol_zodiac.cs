@@ -1203,7 +1203,7 @@ public class gamecontrol_zodiac : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual IEnumerator restartgame()
     {
-        yield return new UnityEngine.WaitForSeconds((float)1);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.Application.LoadLevel("lvl01");
     }
 

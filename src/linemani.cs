@@ -663,7 +663,7 @@ public class linemani : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator notavailaway()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		initscript.GuiInfoline.text = pushbuttstrg;
 	}
 

@@ -225,7 +225,7 @@ public class mainmenu : MonoBehaviour
         // The shared dummy is raised 520 units while the exit panel shows; exitgo lowers it by the
         // same amount, so calls must stay paired or the dummy drifts.
         Vector3 v = movedummy.transform.position;
-        v.y = v.y + (float)520;
+        v.y = v.y + 520;
         movedummy.transform.position = v;
         StartCoroutine_Auto(lightbig.every3rd());
         StartCoroutine_Auto(leavebuttons());
@@ -242,7 +242,7 @@ public class mainmenu : MonoBehaviour
         buttleavenotxt.renderer.enabled = false;
         buttleaveyestxt.renderer.enabled = false;
         Vector3 v = movedummy.transform.position;
-        v.y = v.y - (float)520;
+        v.y = v.y - 520;
         movedummy.transform.position = v;
         gameisover = false;
         // The main button loop ended when gameisover was set, so it has to be restarted here after
@@ -465,7 +465,7 @@ public class mainmenu : MonoBehaviour
         while (counter < 11)
         {
             // Ten frames of 14 units slide the level panels 140 units left per page.
-            inddummy.transform.Translate((float)(-14), (float)0, (float)0);
+            inddummy.transform.Translate(-14, 0, 0);
             counter++;
             // counter reaches 10 on the ninth pass, so move is cleared and the page index changes
             // one frame before the last step. A click in that frame can start a new slide that
@@ -486,7 +486,7 @@ public class mainmenu : MonoBehaviour
         int counter = 1;
         while (counter < 11)
         {
-            inddummy.transform.Translate((float)14, (float)0, (float)0);
+            inddummy.transform.Translate(14, 0, 0);
             counter++;
             // Same timing as moveleft: the page index drops and move clears before the tenth 14
             // unit step is applied.

@@ -562,7 +562,7 @@ public class mainmenuebutt : UnityEngine.MonoBehaviour
  }
  public virtual IEnumerator infoaway()
  {
-  yield return new UnityEngine.WaitForSeconds((float)1);
+  yield return new UnityEngine.WaitForSeconds(1);
   infogui.text = "";
  }
  public virtual void Main()

@@ -685,7 +685,7 @@ public class mainmenuebuttlvl70 : MonoBehaviour
                     yield break;
                 }
                 
-                yield return new WaitForSeconds((float)0.04);
+                yield return new WaitForSeconds(0.04f);
             }
         }
     }
@@ -744,7 +744,7 @@ public class mainmenuebuttlvl70 : MonoBehaviour
                 yield break;
             }
             
-            yield return new WaitForSeconds((float)0.04);
+            yield return new WaitForSeconds(0.04f);
         }
     }
     #endregion
@@ -753,7 +753,7 @@ public class mainmenuebuttlvl70 : MonoBehaviour
 
     IEnumerator infoaway()
     {
-        yield return new WaitForSeconds((float)1f);
+        yield return new WaitForSeconds(1f);
         
         infogui.text = "";
     }

@@ -486,8 +486,8 @@ public class settings : MonoBehaviour
 		{
 			// Both fields cap input at 10 characters. Update then rewrites any character outside
 			// letters, digits and space on the next frame.
-			this.main.playername = GUI.TextField(new Rect((float)this.leftupx_panelup, (float)this.leftupy_panelup, (float)(this.rightdownx_panelup - this.leftupx_panelup), (float)(this.rightdowny_panelup - this.leftupy_panelup)), this.main.playername, 10);
-			this.initscript.identifier = GUI.TextField(new Rect((float)this.leftupx_paneldown, (float)this.leftupy_paneldown, (float)(this.rightdownx_paneldown - this.leftupx_paneldown), (float)(this.rightdowny_paneldown - this.leftupy_paneldown)), this.initscript.identifier, 10);
+			this.main.playername = GUI.TextField(new Rect(this.leftupx_panelup, this.leftupy_panelup, this.rightdownx_panelup - this.leftupx_panelup, this.rightdowny_panelup - this.leftupy_panelup), this.main.playername, 10);
+			this.initscript.identifier = GUI.TextField(new Rect(this.leftupx_paneldown, this.leftupy_paneldown, this.rightdownx_paneldown - this.leftupx_paneldown, this.rightdowny_paneldown - this.leftupy_paneldown), this.initscript.identifier, 10);
 		}
 	}
 }
