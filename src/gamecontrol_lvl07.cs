@@ -259,14 +259,10 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		this.walze3scr.mathw3p5();
 		// The language texts are only set when a language key is stored. Otherwise every label
 		// stays the empty string set in the constructor.
-		bool flag = PlayerPrefs.HasKey("language");
-		bool flag2 = flag;
-		if (flag2)
+		if (PlayerPrefs.HasKey("language"))
 		{
 			this.initscript.language_nr = PlayerPrefs.GetInt("language");
-			bool flag3 = this.initscript.language_nr == 1;
-			bool flag4 = flag3;
-			if (flag4)
+			if (this.initscript.language_nr == 1)
 			{
 				this.spinstrg = "SPIN";
 				this.autospinstrg = "Auto\nSpin";
@@ -298,9 +294,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 				this.smallboostrg = "Get a\n2x BOOSTER";
 				this.bigboostrg = "Get a\n5x BOOSTER";
 			}
-			bool flag5 = this.initscript.language_nr == 2;
-			bool flag6 = flag5;
-			if (flag6)
+			if (this.initscript.language_nr == 2)
 			{
 				this.spinstrg = "SPIEL";
 				this.spintxt.characterSize = 3.7f;
@@ -357,9 +351,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		this.payhead2.text = this.payhead2strg;
 		this.spintxt.text = this.spinstrg;
 		this.spinsmalltxt.text = this.autospinstrg;
-		bool flag7 = PlayerPrefs.HasKey("score");
-		bool flag8 = flag7;
-		if (flag8)
+		if (PlayerPrefs.HasKey("score"))
 		{
 			init.score = PlayerPrefs.GetInt("score");
 		}
@@ -368,9 +360,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			init.score = 0;
 			PlayerPrefs.SetInt("score", init.score);
 		}
-		bool flag9 = PlayerPrefs.HasKey("paysides");
-		bool flag10 = flag9;
-		if (flag10)
+		if (PlayerPrefs.HasKey("paysides"))
 		{
 			init.paysides = PlayerPrefs.GetInt("paysides");
 			this.payindikator.text = this.payvalonstrg;
@@ -382,9 +372,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		}
 		// The indicator follows the paysides value: 2 means pay both ways (ON), anything else
 		// shows OFF.
-		bool flag11 = init.paysides == 2;
-		bool flag12 = flag11;
-		if (flag12)
+		if (init.paysides == 2)
 		{
 			this.payindikator.text = this.payvalonstrg;
 		}
@@ -392,9 +380,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.payindikator.text = this.payvaloffstrg;
 		}
-		bool flag13 = PlayerPrefs.HasKey("percent");
-		bool flag14 = flag13;
-		if (flag14)
+		if (PlayerPrefs.HasKey("percent"))
 		{
 			this.initscript.levelpercent = PlayerPrefs.GetInt("percent");
 		}
@@ -403,9 +389,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			this.initscript.levelpercent = 0;
 			PlayerPrefs.SetInt("percent", this.initscript.levelpercent);
 		}
-		bool flag15 = PlayerPrefs.HasKey("credit");
-		bool flag16 = flag15;
-		if (flag16)
+		if (PlayerPrefs.HasKey("credit"))
 		{
 			init.credit = PlayerPrefs.GetInt("credit");
 		}
@@ -418,14 +402,10 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		}
 		this.creditodo.value = init.credit;
 		this.creditodo.inkrement_odometer();
-		bool flag17 = PlayerPrefs.HasKey("music");
-		bool flag18 = flag17;
-		if (flag18)
+		if (PlayerPrefs.HasKey("music"))
 		{
 			int @int = PlayerPrefs.GetInt("music");
-			bool flag19 = @int == 0;
-			bool flag20 = flag19;
-			if (flag20)
+			if (@int == 0)
 			{
 				this.initscript.music = false;
 			}
@@ -440,9 +420,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			PlayerPrefs.SetInt("music", x);
 			this.initscript.music = true;
 		}
-		bool flag21 = PlayerPrefs.HasKey("level");
-		bool flag22 = flag21;
-		if (flag22)
+		if (PlayerPrefs.HasKey("level"))
 		{
 			this.initscript.level = PlayerPrefs.GetInt("level");
 		}
@@ -453,9 +431,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		}
 		this.levelodo.value = this.initscript.level;
 		this.levelodo.inkrement_odometer();
-		bool flag23 = PlayerPrefs.HasKey("nextlevel");
-		bool flag24 = flag23;
-		if (flag24)
+		if (PlayerPrefs.HasKey("nextlevel"))
 		{
 			this.initscript.nextlevel = PlayerPrefs.GetInt("nextlevel");
 		}
@@ -466,9 +442,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		}
 		this.initscript.Guinewwin.text = "0";
 		this.initscript.GuiInfoline.text = this.pushbuttstrg;
-		bool flag25 = PlayerPrefs.HasKey("setboostsmall");
-		bool flag26 = flag25;
-		if (flag26)
+		if (PlayerPrefs.HasKey("setboostsmall"))
 		{
 			this.setsmallboost = PlayerPrefs.GetInt("setboostsmall");
 		}
@@ -479,9 +453,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			this.setsmallboost = 10;
 			PlayerPrefs.SetInt("setboostsmall", this.setsmallboost);
 		}
-		bool flag27 = PlayerPrefs.HasKey("setboostbig");
-		bool flag28 = flag27;
-		if (flag28)
+		if (PlayerPrefs.HasKey("setboostbig"))
 		{
 			this.setbigboost = PlayerPrefs.GetInt("setboostbig");
 		}
@@ -533,9 +505,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		// The start path depends on credit. With credit left, the level starts with music fade-in
 		// and a transition. With zero or less, the game-over path saves the last score, updates
 		// the high score table and opens the shop at once.
-		bool flag29 = init.credit > 0;
-		bool flag30 = flag29;
-		if (flag30)
+		if (init.credit > 0)
 		{
 			this.playercamera.enabled = true;
 			init.helpaktiv = 0;
@@ -585,16 +555,12 @@ public class gamecontrol_lvl07 : MonoBehaviour
 	public virtual System.Collections.IEnumerator musiccome()
 	{
     	bool music = this.initscript.music;
-		bool flag = music == true;
-		bool flag2 = flag;
-		if (flag2)
+		if (music == true)
 		{
 			for (;;)
 			{
 				this.initscript.volume += 0.05f;
-				bool flag3 = this.initscript.volume <= 1f;
-				bool flag4 = flag3;
-				if (!flag4)
+				if (this.initscript.volume > 1f)
 				{
 					break;
 				}
@@ -610,16 +576,12 @@ public class gamecontrol_lvl07 : MonoBehaviour
 	public virtual System.Collections.IEnumerator musicgo()
 	{
     	bool music = this.initscript.music;
-		bool flag = music == true;
-		bool flag2 = flag;
-		if (flag2)
+		if (music == true)
 		{
 			for (;;)
 			{
 				this.initscript.volume -= 0.05f;
-				bool flag3 = this.initscript.volume >= 0.1f;
-				bool flag4 = flag3;
-				if (!flag4)
+				if (this.initscript.volume < 0.1f)
 				{
 					break;
 				}
@@ -726,13 +688,9 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			RaycastHit raycastHit = default(RaycastHit);
 			Ray ray = this.gamecamera.ScreenPointToRay(Input.mousePosition);
 			int num = 0;
-			bool flag = Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0);
-			bool flag2 = flag;
-			if (flag2)
+			if (Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0))
 			{
-				bool flag3 = raycastHit.collider == this.buttspin.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0;
-				bool flag4 = flag3;
-				if (flag4)
+				if (raycastHit.collider == this.buttspin.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttspin;
@@ -742,37 +700,27 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					base.audio.volume /= 3f;
 					this.isdouble = false;
 					this.buttwin.renderer.material = this.panelorange;
-					bool flag5 = this.initscript.language_nr == 1;
-					bool flag6 = flag5;
-					if (flag6)
+					if (this.initscript.language_nr == 1)
 					{
 						this.buttwinheadtxt.characterSize = 4f;
 					}
-					bool flag7 = this.initscript.language_nr == 2;
-					bool flag8 = flag7;
-					if (flag8)
+					if (this.initscript.language_nr == 2)
 					{
 						this.buttwinheadtxt.characterSize = 3f;
 					}
 					this.buttwinheadtxt.text = this.winheadstrg;
 					// On the base screen a spin needs total bet <= credit. Off the base screen the
 					// reel starts without the credit check.
-					bool basescreen = this.initscript.basescreen;
-					bool flag9 = basescreen;
-					if (flag9)
+					if (this.initscript.basescreen)
 					{
-						bool flag10 = init.totbet > init.credit;
-						bool flag11 = flag10;
-						if (flag11)
+						if (init.totbet > init.credit)
 						{
 							AudioSource.PlayClipAtPoint(this.initscript.errorsnd, Camera.main.transform.position, this.initscript.volume);
 							this.initscript.GuiInfoline.text = this.notenoughcredstrg;
 							base.StartCoroutine_Auto(this.linescript.notavailaway());
 							// With no credit at all, the shop opens instead of just showing the
 							// error.
-							bool flag12 = init.credit == 0;
-							bool flag13 = flag12;
-							if (flag13)
+							if (init.credit == 0)
 							{
 								base.StartCoroutine_Auto(this.shopscr.buycome());
 							}
@@ -787,18 +735,14 @@ public class gamecontrol_lvl07 : MonoBehaviour
 						base.StartCoroutine_Auto(this.walze1scr.Reel1());
 					}
 				}
-				bool flag14 = raycastHit.collider == this.buttbet.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb;
-				bool flag15 = flag14;
-				if (flag15)
+				if (raycastHit.collider == this.buttbet.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.linescript.betset();
 					this.butt_default = this.buttbet;
 					base.StartCoroutine_Auto(this.click_animate_button());
 				}
-				bool flag16 = raycastHit.collider == this.buttline.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb;
-				bool flag17 = flag16;
-				if (flag17)
+				if (raycastHit.collider == this.buttline.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.linescript.lineset();
@@ -807,9 +751,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 				}
 				// The win button only reacts while it is in double-up mode (isdouble set by
 				// butt_double_ani).
-				bool flag18 = raycastHit.collider == this.buttwin.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.isdouble == screenb;
-				bool flag19 = flag18;
-				if (flag19)
+				if (raycastHit.collider == this.buttwin.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.isdouble == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.fgpanel.renderer.material = this.fgpanel_defmat;
@@ -817,25 +759,19 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					base.StartCoroutine_Auto(this.click_animate_button());
 					this.doublescr.doublecome();
 				}
-				bool flag20 = raycastHit.collider == this.buttmaxbet.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb;
-				bool flag21 = flag20;
-				if (flag21)
+				if (raycastHit.collider == this.buttmaxbet.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					// Max bet toggles. Turning it on sets bet 100 on all lines, paying both ways.
 					// For example, with 20 lines that is 20 * 100 * 2 = 4000. If credit cannot
 					// cover it, the bet falls back to the minimum of 1 * 1 * 1 = 1.
-					bool flag22 = !this.maxbet;
-					bool flag23 = flag22;
-					if (flag23)
+					if (!this.maxbet)
 					{
 						init.bet = 100;
 						init.nrwlines = this.initscript.maxnrwlines;
 						init.paysides = 2;
 						init.totbet = init.nrwlines * init.bet * init.paysides;
-						bool flag24 = init.totbet <= init.credit;
-						bool flag25 = flag24;
-						if (flag25)
+						if (init.totbet <= init.credit)
 						{
 							this.payindikator.text = this.payvalonstrg;
 							this.buttmaxbetind.text = init.totbet.ToString();
@@ -871,16 +807,12 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					this.butt_default = this.buttmaxbet;
 					base.StartCoroutine_Auto(this.click_animate_button());
 				}
-				bool flag26 = raycastHit.collider == this.buttpay.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb;
-				bool flag27 = flag26;
-				if (flag27)
+				if (raycastHit.collider == this.buttpay.collider && this.initscript.gamerun == 0 && init.helpaktiv == 0 && this.initscript.basescreen == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttpay;
 					base.StartCoroutine_Auto(this.click_animate_button());
-					bool flag28 = init.paysides == 1;
-					bool flag29 = flag28;
-					if (flag29)
+					if (init.paysides == 1)
 					{
 						init.paysides = 2;
 						this.payindikator.text = this.payvalonstrg;
@@ -900,22 +832,16 @@ public class gamecontrol_lvl07 : MonoBehaviour
 				}
 				// Auto spin has no gamerun check, so it can be toggled off while the reels are
 				// turning. A new spin is started only when none is running on the base screen.
-				bool flag30 = raycastHit.collider == this.buttautospin.collider && init.helpaktiv == 0 && this.initscript.basescreen == screenb;
-				bool flag31 = flag30;
-				if (flag31)
+				if (raycastHit.collider == this.buttautospin.collider && init.helpaktiv == 0 && this.initscript.basescreen == screenb)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttautospin;
 					base.StartCoroutine_Auto(this.click_animate_button());
 					// Auto spin can only be switched while credit covers the total bet. Otherwise
 					// it is forced off.
-					bool flag32 = init.credit >= init.totbet;
-					bool flag33 = flag32;
-					if (flag33)
+					if (init.credit >= init.totbet)
 					{
-						bool flag34 = this.autospin == screenb;
-						bool flag35 = flag34;
-						if (flag35)
+						if (this.autospin == screenb)
 						{
 							this.autospin = false;
 							this.spinsmalltxt.text = this.autospinstrg;
@@ -924,28 +850,20 @@ public class gamecontrol_lvl07 : MonoBehaviour
 						{
 							this.autospin = true;
 							this.spinsmalltxt.text = this.stopautospinstrg;
-							bool basescreen2 = this.initscript.basescreen;
-							bool flag36 = basescreen2;
-							if (flag36)
+							if (this.initscript.basescreen)
 							{
 								this.isdouble = false;
 								this.buttwin.renderer.material = this.panelorange;
-								bool flag37 = this.initscript.language_nr == 1;
-								bool flag38 = flag37;
-								if (flag38)
+								if (this.initscript.language_nr == 1)
 								{
 									this.buttwinheadtxt.characterSize = 4f;
 								}
-								bool flag39 = this.initscript.language_nr == 2;
-								bool flag40 = flag39;
-								if (flag40)
+								if (this.initscript.language_nr == 2)
 								{
 									this.buttwinheadtxt.characterSize = 3f;
 								}
 								this.buttwinheadtxt.text = this.winheadstrg;
-								bool flag41 = this.initscript.gamerun == 0;
-								bool flag42 = flag41;
-								if (flag42)
+								if (this.initscript.gamerun == 0)
 								{
 									base.StartCoroutine_Auto(this.walze1scr.Reel1());
 								}
@@ -954,15 +872,11 @@ public class gamecontrol_lvl07 : MonoBehaviour
 							{
 								this.isdouble = false;
 								this.buttwin.renderer.material = this.panelorange;
-								bool flag43 = this.initscript.language_nr == 1;
-								bool flag44 = flag43;
-								if (flag44)
+								if (this.initscript.language_nr == 1)
 								{
 									this.buttwinheadtxt.characterSize = 4f;
 								}
-								bool flag45 = this.initscript.language_nr == 2;
-								bool flag46 = flag45;
-								if (flag46)
+								if (this.initscript.language_nr == 2)
 								{
 									this.buttwinheadtxt.characterSize = 3f;
 								}
@@ -978,9 +892,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 						this.autospin = false;
 						this.spinsmalltxt.text = this.autospinstrg;
 						base.StartCoroutine_Auto(this.linescript.notavailaway());
-						bool flag47 = init.credit == 0;
-						bool flag48 = flag47;
-						if (flag48)
+						if (init.credit == 0)
 						{
 							base.StartCoroutine_Auto(this.shopscr.buycome());
 						}
@@ -1003,22 +915,16 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			RaycastHit raycastHit = default(RaycastHit);
 			Ray ray = this.playercamera.ScreenPointToRay(Input.mousePosition);
 			int num = 0;
-			bool flag = Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0);
-			bool flag2 = flag;
-			if (flag2)
+			if (Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0))
 			{
-				bool flag3 = raycastHit.collider == this.buttgetbuy.collider && init.helpaktiv == 0 && this.initscript.gamerun == 0;
-				bool flag4 = flag3;
-				if (flag4)
+				if (raycastHit.collider == this.buttgetbuy.collider && init.helpaktiv == 0 && this.initscript.gamerun == 0)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttgetbuy;
 					base.StartCoroutine_Auto(this.click_animate_button());
 					base.StartCoroutine_Auto(this.shopscr.buycome());
 				}
-				bool flag5 = raycastHit.collider == this.buttpaytable.collider && init.helpaktiv == 0;
-				bool flag6 = flag5;
-				if (flag6)
+				if (raycastHit.collider == this.buttpaytable.collider && init.helpaktiv == 0)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttpaytable;
@@ -1026,9 +932,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					this.helpscript.helpcome();
 					init.helpaktiv = 1;
 				}
-				bool flag7 = raycastHit.collider == this.buttleave.collider && init.helpaktiv == 0;
-				bool flag8 = flag7;
-				if (flag8)
+				if (raycastHit.collider == this.buttleave.collider && init.helpaktiv == 0)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.buttleave;
@@ -1059,13 +963,9 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			RaycastHit raycastHit = default(RaycastHit);
 			Ray ray = this.playercamera.ScreenPointToRay(Input.mousePosition);
 			int num = 0;
-			bool flag = Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0);
-			bool flag2 = flag;
-			if (flag2)
+			if (Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0))
 			{
-				bool flag3 = raycastHit.collider == this.buttleaveyes.collider;
-				bool flag4 = flag3;
-				if (flag4)
+				if (raycastHit.collider == this.buttleaveyes.collider)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, this.playercamera.transform.position, this.initscript.volume);
 					PlayerPrefs.SetInt("score", init.score);
@@ -1079,9 +979,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					base.StartCoroutine_Auto(this.loadnextlevel());
 					break;
 				}
-				bool flag5 = raycastHit.collider == this.buttleaveno.collider;
-				bool flag6 = flag5;
-				if (flag6)
+				if (raycastHit.collider == this.buttleaveno.collider)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, this.playercamera.transform.position, this.initscript.volume);
 					base.StartCoroutine_Auto(this.nextlvlgo());
@@ -1106,13 +1004,9 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			RaycastHit raycastHit = default(RaycastHit);
 			Ray ray = this.playercamera.ScreenPointToRay(Input.mousePosition);
 			int num = 0;
-			bool flag = Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0);
-			bool flag2 = flag;
-			if (flag2)
+			if (Physics.Raycast(ray, out raycastHit) && Input.GetMouseButtonDown(0))
 			{
-				bool flag3 = raycastHit.collider == this.buttleaveyes.collider;
-				bool flag4 = flag3;
-				if (flag4)
+				if (raycastHit.collider == this.buttleaveyes.collider)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, this.playercamera.transform.position, this.initscript.volume);
 					this.butt_default = this.buttleaveyes;
@@ -1136,9 +1030,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					base.StartCoroutine_Auto(this.tomainmenue());
 					break;
 				}
-				bool flag5 = raycastHit.collider == this.buttleaveno.collider;
-				bool flag6 = flag5;
-				if (flag6)
+				if (raycastHit.collider == this.buttleaveno.collider)
 				{
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, this.playercamera.transform.position, this.initscript.volume);
 					this.butt_default = this.buttleaveno;
@@ -1168,14 +1060,10 @@ public class gamecontrol_lvl07 : MonoBehaviour
 	public virtual System.Collections.IEnumerator loadnextlevel()
 	{
 		int @int = 0;
-		bool flag = PlayerPrefs.HasKey("payed");
-		bool flag2 = flag;
-		if (flag2)
+		if (PlayerPrefs.HasKey("payed"))
 		{
 			@int = PlayerPrefs.GetInt("payed");
-			bool flag3 = @int == 0;
-			bool flag4 = flag3;
-			if (flag4)
+			if (@int == 0)
 			{
 				init.ispayed = false;
 			}
@@ -1449,9 +1337,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		yield return new WaitForSeconds(0.05f);
 		// On a level that hits setbigboost, the help lock stays set. A second light show may still
 		// be running, and the lock keeps the game buttons blocked until it ends.
-		bool flag = this.initscript.level != this.setbigboost;
-		bool flag2 = flag;
-		if (flag2)
+		if (this.initscript.level != this.setbigboost)
 		{
 			init.helpaktiv = 0;
 		}
@@ -1509,28 +1395,20 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		// The level advances once the accumulated percent reaches the stored threshold. The check
 		// runs only once per call, so a percent far above the threshold still gives one level, and
 		// the percent is then reset to 0.
-		bool flag = (float)this.initscript.levelpercent >= (float)this.initscript.nextlevel;
-		bool flag2 = flag;
-		if (flag2)
+		if ((float)this.initscript.levelpercent >= (float)this.initscript.nextlevel)
 		{
 			this.initscript.level++;
 			// The threshold for the next level depends on the new level: 10000 below level 5,
 			// 20000 from level 5 to 19, and 30000 from level 20 on.
-			bool flag3 = this.initscript.level < 5;
-			bool flag4 = flag3;
-			if (flag4)
+			if (this.initscript.level < 5)
 			{
 				this.initscript.nextlevel = 10000;
 			}
-			bool flag5 = this.initscript.level >= 5 && this.initscript.level < 20;
-			bool flag6 = flag5;
-			if (flag6)
+			if (this.initscript.level >= 5 && this.initscript.level < 20)
 			{
 				this.initscript.nextlevel = 20000;
 			}
-			bool flag7 = this.initscript.level >= 20;
-			bool flag8 = flag7;
-			if (flag8)
+			if (this.initscript.level >= 20)
 			{
 				this.initscript.nextlevel = 30000;
 			}
@@ -1538,13 +1416,9 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			// setsmallboost 20 and setbigboost 20, the small reward is granted first. The big
 			// reward follows 1.75 s later, which leaves the first light show time to run before
 			// the panel text is replaced.
-			bool flag9 = this.initscript.level == this.setsmallboost || this.initscript.level == this.setbigboost;
-			bool flag10 = flag9;
-			if (flag10)
+			if (this.initscript.level == this.setsmallboost || this.initscript.level == this.setbigboost)
 			{
-				bool flag11 = this.initscript.level == this.setsmallboost;
-				bool flag12 = flag11;
-				if (flag12)
+				if (this.initscript.level == this.setsmallboost)
 				{
 					// If no count has been saved yet, GetInt returns 0, so the first reward stores
 					// 1.
@@ -1558,9 +1432,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					PlayerPrefs.SetInt("smallboostnum", this.numboost_small);
 					PlayerPrefs.SetInt("setboostsmall", this.setsmallboost);
 					base.StartCoroutine_Auto(this.infotxtlvl());
-					bool flag13 = this.initscript.level == this.setbigboost;
-					bool flag14 = flag13;
-					if (flag14)
+					if (this.initscript.level == this.setbigboost)
 					{
 						// The big booster is nested inside the small-booster branch. It is only
 						// granted on a level that also hits setsmallboost.
@@ -1600,9 +1472,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 
 	public virtual void inkrement_hs()
 	{
-		bool flag = PlayerPrefs.HasKey("savname1");
-		bool flag2 = flag;
-		if (flag2)
+		if (PlayerPrefs.HasKey("savname1"))
 		{
 			this.rank1name = PlayerPrefs.GetString("savname1");
 		}
@@ -1610,9 +1480,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank1name = "No Name";
 		}
-		bool flag3 = PlayerPrefs.HasKey("valrank1");
-		bool flag4 = flag3;
-		if (flag4)
+		if (PlayerPrefs.HasKey("valrank1"))
 		{
 			this.rank1val = PlayerPrefs.GetInt("valrank1");
 		}
@@ -1620,9 +1488,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank1val = 0;
 		}
-		bool flag5 = PlayerPrefs.HasKey("savname2");
-		bool flag6 = flag5;
-		if (flag6)
+		if (PlayerPrefs.HasKey("savname2"))
 		{
 			this.rank2name = PlayerPrefs.GetString("savname2");
 		}
@@ -1630,9 +1496,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank2name = "No Name";
 		}
-		bool flag7 = PlayerPrefs.HasKey("valrank2");
-		bool flag8 = flag7;
-		if (flag8)
+		if (PlayerPrefs.HasKey("valrank2"))
 		{
 			this.rank2val = PlayerPrefs.GetInt("valrank2");
 		}
@@ -1640,9 +1504,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank2val = 0;
 		}
-		bool flag9 = PlayerPrefs.HasKey("savname3");
-		bool flag10 = flag9;
-		if (flag10)
+		if (PlayerPrefs.HasKey("savname3"))
 		{
 			this.rank3name = PlayerPrefs.GetString("savname3");
 		}
@@ -1650,9 +1512,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank3name = "No Name";
 		}
-		bool flag11 = PlayerPrefs.HasKey("valrank3");
-		bool flag12 = flag11;
-		if (flag12)
+		if (PlayerPrefs.HasKey("valrank3"))
 		{
 			this.rank3val = PlayerPrefs.GetInt("valrank3");
 		}
@@ -1660,9 +1520,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank3val = 0;
 		}
-		bool flag13 = PlayerPrefs.HasKey("savname4");
-		bool flag14 = flag13;
-		if (flag14)
+		if (PlayerPrefs.HasKey("savname4"))
 		{
 			this.rank4name = PlayerPrefs.GetString("savname4");
 		}
@@ -1670,9 +1528,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank4name = "No Name";
 		}
-		bool flag15 = PlayerPrefs.HasKey("valrank4");
-		bool flag16 = flag15;
-		if (flag16)
+		if (PlayerPrefs.HasKey("valrank4"))
 		{
 			this.rank4val = PlayerPrefs.GetInt("valrank4");
 		}
@@ -1680,9 +1536,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank4val = 0;
 		}
-		bool flag17 = PlayerPrefs.HasKey("savname5");
-		bool flag18 = flag17;
-		if (flag18)
+		if (PlayerPrefs.HasKey("savname5"))
 		{
 			this.rank5name = PlayerPrefs.GetString("savname5");
 		}
@@ -1690,9 +1544,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		{
 			this.rank5name = "No Name";
 		}
-		bool flag19 = PlayerPrefs.HasKey("valrank5");
-		bool flag20 = flag19;
-		if (flag20)
+		if (PlayerPrefs.HasKey("valrank5"))
 		{
 			this.rank5val = PlayerPrefs.GetInt("valrank5");
 		}
@@ -1705,10 +1557,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		// the lower entries shift down one place, which drops the old rank 5. Only the changed
 		// ranks are rewritten.
 		this.score = init.score;
-		bool flag21 = this.score >= this.rank1val;
 		// A tie with rank 1 goes on top and pushes the old leader down.
-		bool flag22 = flag21;
-		if (flag22)
+		if (this.score >= this.rank1val)
 		{
 			this.rank5val = this.rank4val;
 			this.rank5name = this.rank4name;
@@ -1734,9 +1584,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		}
 		else
 		{
-			bool flag23 = this.score < this.rank1val && init.score >= this.rank2val;
-			bool flag24 = flag23;
-			if (flag24)
+			if (this.score < this.rank1val && init.score >= this.rank2val)
 			{
 				this.rank5val = this.rank4val;
 				this.rank5name = this.rank4name;
@@ -1758,9 +1606,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 			}
 			else
 			{
-				bool flag25 = this.score < this.rank2val && init.score >= this.rank3val;
-				bool flag26 = flag25;
-				if (flag26)
+				if (this.score < this.rank2val && init.score >= this.rank3val)
 				{
 					this.rank5val = this.rank4val;
 					this.rank5name = this.rank4name;
@@ -1778,9 +1624,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 				}
 				else
 				{
-					bool flag27 = this.score < this.rank3val && init.score >= this.rank4val;
-					bool flag28 = flag27;
-					if (flag28)
+					if (this.score < this.rank3val && init.score >= this.rank4val)
 					{
 						this.rank5val = this.rank4val;
 						this.rank5name = this.rank4name;
@@ -1794,9 +1638,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					}
 					else
 					{
-						bool flag29 = this.score < this.rank4val && init.score >= this.rank5val;
-						bool flag30 = flag29;
-						if (flag30)
+						if (this.score < this.rank4val && init.score >= this.rank5val)
 						{
 							this.rank5val = this.score;
 							this.rank5name = this.playername;
@@ -1835,9 +1677,7 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		this.buttwinheadtxt.text = this.multipliewinstrg;
 		while (this.isdouble == screenb)
 		{
-			bool flag = this.setdouble == 1;
-			bool flag2 = flag;
-			if (flag2)
+			if (this.setdouble == 1)
 			{
 				this.buttwin.renderer.material = this.panelgreen;
 				this.setdouble++;
