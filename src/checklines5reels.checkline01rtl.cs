@@ -3195,114 +3195,64 @@ public partial class checklines5reels : MonoBehaviour
                     transreel4.renderer.material = linetransMat;
                     transreel5.renderer.material = linetransMat;
 
-                    // Color is a struct, so ipcw is a copy. Changing ipcw.a does nothing until it
-                    // is assigned back below. Reading renderer.material also gives wl_line1 its
-                    // own material instance, so the change stays on that object.
-                    var ipcw = wl_line1.renderer.material.color;
-                    float retfloat = 1;
-                    ipcw.a = retfloat;
-                    wl_line1.renderer.material.color = ipcw;
+                    // Color is a struct, so line1color is a copy. Changing line1color.a does nothing
+                    // until it is assigned back below. Reading renderer.material also gives wl_line1
+                    // its own material instance, so the change stays on that object.
+                    var line1color = wl_line1.renderer.material.color;
+                    line1color.a = 1;
+                    wl_line1.renderer.material.color = line1color;
 
-                    int retint4 = 1;
-                    float astinit8 = retint4;
                     // Same effect as for wl_line1, in one statement: r, g and b stay as read and
-                    // alpha becomes 1. astinit8 is the int 1 widened to 1.0f, as in each pair that
-                    // follows.
-                    wl_line2.renderer.material.color = new Color(wl_line2.renderer.material.color.r, wl_line2.renderer.material.color.g, wl_line2.renderer.material.color.b, astinit8);
+                    // alpha becomes 1, as in each line that follows.
+                    wl_line2.renderer.material.color = new Color(wl_line2.renderer.material.color.r, wl_line2.renderer.material.color.g, wl_line2.renderer.material.color.b, 1);
 
-                    int retint5 = 1;
-                    float astinit9 = retint5;
-                    wl_line3.renderer.material.color = new Color(wl_line3.renderer.material.color.r, wl_line3.renderer.material.color.g, wl_line3.renderer.material.color.b, astinit9);
+                    wl_line3.renderer.material.color = new Color(wl_line3.renderer.material.color.r, wl_line3.renderer.material.color.g, wl_line3.renderer.material.color.b, 1);
 
-                    int retint6 = 1;
-                    float astinit10 = retint6;
-                    wl_line4.renderer.material.color = new Color(wl_line4.renderer.material.color.r, wl_line4.renderer.material.color.g, wl_line4.renderer.material.color.b, astinit10);
+                    wl_line4.renderer.material.color = new Color(wl_line4.renderer.material.color.r, wl_line4.renderer.material.color.g, wl_line4.renderer.material.color.b, 1);
 
-                    int retint7 = 1;
-                    float astinit11 = retint7;
-                    wl_line5.renderer.material.color = new Color(wl_line5.renderer.material.color.r, wl_line5.renderer.material.color.g, wl_line5.renderer.material.color.b, astinit11);
+                    wl_line5.renderer.material.color = new Color(wl_line5.renderer.material.color.r, wl_line5.renderer.material.color.g, wl_line5.renderer.material.color.b, 1);
 
-                    int retint8 = 1;
-                    float astinit12 = retint8;
-                    wl_line6.renderer.material.color = new Color(wl_line6.renderer.material.color.r, wl_line6.renderer.material.color.g, wl_line6.renderer.material.color.b, astinit12);
+                    wl_line6.renderer.material.color = new Color(wl_line6.renderer.material.color.r, wl_line6.renderer.material.color.g, wl_line6.renderer.material.color.b, 1);
 
-                    int retint9 = 1;
-                    float astinit13 = retint9;
-                    wl_line7.renderer.material.color = new Color(wl_line7.renderer.material.color.r, wl_line7.renderer.material.color.g, wl_line7.renderer.material.color.b, astinit13);
+                    wl_line7.renderer.material.color = new Color(wl_line7.renderer.material.color.r, wl_line7.renderer.material.color.g, wl_line7.renderer.material.color.b, 1);
 
-                    int retint10 = 1;
-                    float astinit14 = retint10;
-                    wl_line8.renderer.material.color = new Color(wl_line8.renderer.material.color.r, wl_line8.renderer.material.color.g, wl_line8.renderer.material.color.b, astinit14);
+                    wl_line8.renderer.material.color = new Color(wl_line8.renderer.material.color.r, wl_line8.renderer.material.color.g, wl_line8.renderer.material.color.b, 1);
 
-                    int retint11 = 1;
-                    float astinit15 = retint11;
-                    wl_line9.renderer.material.color = new Color(wl_line9.renderer.material.color.r, wl_line9.renderer.material.color.g, wl_line9.renderer.material.color.b, astinit15);
+                    wl_line9.renderer.material.color = new Color(wl_line9.renderer.material.color.r, wl_line9.renderer.material.color.g, wl_line9.renderer.material.color.b, 1);
 
-                    int retint12 = 1;
-                    float astinit16 = retint12;
-                    wl_line10.renderer.material.color = new Color(wl_line10.renderer.material.color.r, wl_line10.renderer.material.color.g, wl_line10.renderer.material.color.b, astinit16);
+                    wl_line10.renderer.material.color = new Color(wl_line10.renderer.material.color.r, wl_line10.renderer.material.color.g, wl_line10.renderer.material.color.b, 1);
 
-                    int retint13 = 1;
-                    float astinit17 = retint13;
-                    wl_line11.renderer.material.color = new Color(wl_line11.renderer.material.color.r, wl_line11.renderer.material.color.g, wl_line11.renderer.material.color.b, astinit17);
+                    wl_line11.renderer.material.color = new Color(wl_line11.renderer.material.color.r, wl_line11.renderer.material.color.g, wl_line11.renderer.material.color.b, 1);
 
-                    int retint14 = 1;
-                    float astinit18 = retint14;
-                    wl_line12.renderer.material.color = new Color(wl_line12.renderer.material.color.r, wl_line12.renderer.material.color.g, wl_line12.renderer.material.color.b, astinit18);
+                    wl_line12.renderer.material.color = new Color(wl_line12.renderer.material.color.r, wl_line12.renderer.material.color.g, wl_line12.renderer.material.color.b, 1);
 
-                    int retint15 = 1;
-                    float astinit19 = retint15;
-                    wl_line13.renderer.material.color = new Color(wl_line13.renderer.material.color.r, wl_line13.renderer.material.color.g, wl_line13.renderer.material.color.b, astinit19);
+                    wl_line13.renderer.material.color = new Color(wl_line13.renderer.material.color.r, wl_line13.renderer.material.color.g, wl_line13.renderer.material.color.b, 1);
 
-                    int retint16 = 1;
-                    float astinit20 = retint16;
-                    wl_line14.renderer.material.color = new Color(wl_line14.renderer.material.color.r, wl_line14.renderer.material.color.g, wl_line14.renderer.material.color.b, astinit20);
+                    wl_line14.renderer.material.color = new Color(wl_line14.renderer.material.color.r, wl_line14.renderer.material.color.g, wl_line14.renderer.material.color.b, 1);
 
-                    int retint17 = 1;
-                    float astinit21 = retint17;
-                    wl_line15.renderer.material.color = new Color(wl_line15.renderer.material.color.r, wl_line15.renderer.material.color.g, wl_line15.renderer.material.color.b, astinit21);
+                    wl_line15.renderer.material.color = new Color(wl_line15.renderer.material.color.r, wl_line15.renderer.material.color.g, wl_line15.renderer.material.color.b, 1);
 
-                    int retint18 = 1;
-                    float astinit22 = retint18;
-                    wl_line16.renderer.material.color = new Color(wl_line16.renderer.material.color.r, wl_line16.renderer.material.color.g, wl_line16.renderer.material.color.b, astinit22);
+                    wl_line16.renderer.material.color = new Color(wl_line16.renderer.material.color.r, wl_line16.renderer.material.color.g, wl_line16.renderer.material.color.b, 1);
 
-                    int retint19 = 1;
-                    float astinit23 = retint19;
-                    wl_line17.renderer.material.color = new Color(wl_line17.renderer.material.color.r, wl_line17.renderer.material.color.g, wl_line17.renderer.material.color.b, astinit23);
+                    wl_line17.renderer.material.color = new Color(wl_line17.renderer.material.color.r, wl_line17.renderer.material.color.g, wl_line17.renderer.material.color.b, 1);
 
-                    int retint20 = 1;
-                    float astinit24 = retint20;
-                    wl_line18.renderer.material.color = new Color(wl_line18.renderer.material.color.r, wl_line18.renderer.material.color.g, wl_line18.renderer.material.color.b, astinit24);
+                    wl_line18.renderer.material.color = new Color(wl_line18.renderer.material.color.r, wl_line18.renderer.material.color.g, wl_line18.renderer.material.color.b, 1);
 
-                    int retint21 = 1;
-                    float astinit25 = retint21;
-                    wl_line19.renderer.material.color = new Color(wl_line19.renderer.material.color.r, wl_line19.renderer.material.color.g, wl_line19.renderer.material.color.b, astinit25);
+                    wl_line19.renderer.material.color = new Color(wl_line19.renderer.material.color.r, wl_line19.renderer.material.color.g, wl_line19.renderer.material.color.b, 1);
 
-                    int retint22 = 1;
-                    float astinit26 = retint22;
-                    wl_line20.renderer.material.color = new Color(wl_line20.renderer.material.color.r, wl_line20.renderer.material.color.g, wl_line20.renderer.material.color.b, astinit26);
+                    wl_line20.renderer.material.color = new Color(wl_line20.renderer.material.color.r, wl_line20.renderer.material.color.g, wl_line20.renderer.material.color.b, 1);
 
-                    int retint23 = 1;
-                    float astinit27 = retint23;
-                    wl_line21.renderer.material.color = new Color(wl_line21.renderer.material.color.r, wl_line21.renderer.material.color.g, wl_line21.renderer.material.color.b, astinit27);
+                    wl_line21.renderer.material.color = new Color(wl_line21.renderer.material.color.r, wl_line21.renderer.material.color.g, wl_line21.renderer.material.color.b, 1);
 
-                    int retint24 = 1;
-                    float astinit28 = retint24;
-                    wl_line22.renderer.material.color = new Color(wl_line22.renderer.material.color.r, wl_line22.renderer.material.color.g, wl_line22.renderer.material.color.b, astinit28);
+                    wl_line22.renderer.material.color = new Color(wl_line22.renderer.material.color.r, wl_line22.renderer.material.color.g, wl_line22.renderer.material.color.b, 1);
 
-                    int retint25 = 1;
-                    float astinit29 = retint25;
-                    wl_line23.renderer.material.color = new Color(wl_line23.renderer.material.color.r, wl_line23.renderer.material.color.g, wl_line23.renderer.material.color.b, astinit29);
+                    wl_line23.renderer.material.color = new Color(wl_line23.renderer.material.color.r, wl_line23.renderer.material.color.g, wl_line23.renderer.material.color.b, 1);
 
-                    int retint26 = 1;
-                    float astinit30 = retint26;
-                    wl_line24.renderer.material.color = new Color(wl_line24.renderer.material.color.r, wl_line24.renderer.material.color.g, wl_line24.renderer.material.color.b, astinit30);
+                    wl_line24.renderer.material.color = new Color(wl_line24.renderer.material.color.r, wl_line24.renderer.material.color.g, wl_line24.renderer.material.color.b, 1);
 
-                    int retint27 = 1;
-                    float astinit31 = retint27;
                     // wl_line25 is the last indicator reset. All 25 have alpha 1 before scatters
                     // are checked.
-                    wl_line25.renderer.material.color = new Color(wl_line25.renderer.material.color.r, wl_line25.renderer.material.color.g, wl_line25.renderer.material.color.b, astinit31);
+                    wl_line25.renderer.material.color = new Color(wl_line25.renderer.material.color.r, wl_line25.renderer.material.color.g, wl_line25.renderer.material.color.b, 1);
 
                     // In this method, scatters are checked only here: after the last line, and
                     // only when that line had no win. Start does not wait for checkscatter.
