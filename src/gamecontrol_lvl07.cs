@@ -638,10 +638,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		// exactly one close.
 		float num = this.leavedummy.transform.position.y + 520f;
 		Vector3 position = this.leavedummy.transform.position;
-		float y;
-		position.y = (y = num);
-		Vector3 vector;
-		this.leavedummy.transform.position = (vector = position);
+		position.y = num;
+		this.leavedummy.transform.position = position;
 	}
 
 	/// <summary>
@@ -664,10 +662,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		float num2 = num = this.leavedummy.transform.position.y - 520f;
 		Vector3 position;
 		Vector3 vector = position = this.leavedummy.transform.position;
-		float x;
-		vector.y = (x = num2);
-		Vector3 vector2;
-		this.leavedummy.transform.position = (vector2 = vector);
+		vector.y = num2;
+		this.leavedummy.transform.position = vector;
 		this.gameisover = false;
 		init.helpaktiv = 0;
 		base.StartCoroutine_Auto(this.basegamebuttons());
@@ -1020,10 +1016,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 					float num3 = num2 = this.leavedummy.transform.position.y - 520f;
 					Vector3 position;
 					Vector3 vector = position = this.leavedummy.transform.position;
-					float x;
-					vector.y = (x = num3);
-					Vector3 vector2;
-					this.leavedummy.transform.position = (vector2 = vector);
+					vector.y = num3;
+					this.leavedummy.transform.position = vector;
 					base.StartCoroutine_Auto(this.musicgo());
 					this.gameisover = true;
 					base.StartCoroutine_Auto(this.transscript.transcome());
@@ -1108,10 +1102,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		int a = num = 1;
 		Color color;
 		Color color2 = color = this.smallpan.renderer.material.color;
-		float num2;
-		color2.a = (num2 = (float)a);
-		Color color4;
-		this.smallpan.renderer.material.color = (color4 = color2);
+		color2.a = (float)a;
+		this.smallpan.renderer.material.color = color2;
 		this.congratgui.renderer.enabled = true;
 		this.smallpaninfogui.renderer.enabled = true;
 		this.light01.renderer.enabled = true;
@@ -1345,10 +1337,8 @@ public class gamecontrol_lvl07 : MonoBehaviour
 		int a2 = num2b = 0;
 		Color color5;
 		Color color3 = color5 = this.smallpan.renderer.material.color;
-		float num3;
-		color3.a = (num3 = (float)a2);
-		Color color6;
-		this.smallpan.renderer.material.color = (color6 = color3);
+		color3.a = (float)a2;
+		this.smallpan.renderer.material.color = color3;
 		this.congratgui.renderer.enabled = false;
 		this.smallpaninfogui.renderer.enabled = false;
 		this.light01.renderer.enabled = false;

@@ -297,10 +297,8 @@ public class transition : MonoBehaviour
 	{
 		float a = transbg.renderer.material.color.a;
 		Color color = infotrans.renderer.material.color;
-		float num;
-		color.a = (num = a);
-		Color color2;
-		infotrans.renderer.material.color = (color2 = color);
+		color.a = a;
+		infotrans.renderer.material.color = color;
 	}
 
 	/// <summary>
@@ -333,27 +331,19 @@ public class transition : MonoBehaviour
 		}
 		transitioncam.enabled = true;
 		intransition = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		// The step that takes alpha below 0 is the one that unlocks input and hides the transition
 		// camera. A step that lands exactly on 0 ends the loop without either.
 		while (!(transbg.renderer.material.color.a <= 0f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (transbg.renderer.material.color.a >= 0f)
 			{
 				yield return new WaitForSeconds(0.04f);
@@ -395,25 +385,17 @@ public class transition : MonoBehaviour
 		}
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				yield break;
@@ -453,24 +435,16 @@ public class transition : MonoBehaviour
 		}
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				Application.LoadLevel("lvl01");
@@ -519,46 +493,30 @@ public class transition : MonoBehaviour
 		intransition = true;
 		transitioncam.enabled = true;
 		infotrans.text = loadingstrg;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			// Everything inside this block happens while the overlay is fully covering the screen.
 			// Swapping cameras and music here hides the change from the player.
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				// Alpha 0 hides the autospin button and its small text for the feature.
 				// free_to_base1 sets both back to alpha 1.
-				int num5;
-				int by = (num5 = 0);
-				Color color7;
-				Color color8 = (color7 = contrscr.buttautospin.renderer.material.color);
-				float num6;
-				color8.a = (num6 = by);
-				Color color9;
-				contrscr.buttautospin.renderer.material.color = (color9 = color8);
-				int num7;
-				int by2 = (num7 = 0);
-				Color color10;
-				Color color11 = (color10 = contrscr.spinsmalltxt.renderer.material.color);
-				float num8;
-				color11.a = (num8 = by2);
-				Color color12;
-				contrscr.spinsmalltxt.renderer.material.color = (color12 = color11);
+				int by = 0;
+				Color color8 = contrscr.buttautospin.renderer.material.color;
+				color8.a = by;
+				contrscr.buttautospin.renderer.material.color = color8;
+				int by2 = 0;
+				Color color11 = contrscr.spinsmalltxt.renderer.material.color;
+				color11.a = by2;
+				contrscr.spinsmalltxt.renderer.material.color = color11;
 				basecam.enabled = false;
 				featurecam.enabled = true;
 				transitioncam.enabled = true;
@@ -604,25 +562,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a <= 0f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				transitioncam.enabled = false;
@@ -663,25 +613,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				basecam.enabled = true;
@@ -734,25 +676,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a <= 0f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				init.helpaktiv = 0;
@@ -801,14 +735,10 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		// Only a strict gain shows the win message, so a free game that paid nothing does not
 		// announce "You win 0".
 		if (init.credit > tempcredit)
@@ -823,14 +753,10 @@ public class transition : MonoBehaviour
 		// passes 1.
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				// Restores the base look while the screen is covered. The materials switch back to
@@ -865,22 +791,14 @@ public class transition : MonoBehaviour
 				// textaktiv_play at the same point.
 				contrscr.spintxt.renderer.material = textaktiv_play_base;
 				// Alpha 1 brings back the autospin button and its text that base_to_feature1 hid.
-				int num5;
-				int by = (num5 = 1);
-				Color color7;
-				Color color8 = (color7 = contrscr.buttautospin.renderer.material.color);
-				float num6;
-				color8.a = (num6 = by);
-				Color color9;
-				contrscr.buttautospin.renderer.material.color = (color9 = color8);
-				int num7;
-				int by2 = (num7 = 1);
-				Color color10;
-				Color color11 = (color10 = contrscr.spinsmalltxt.renderer.material.color);
-				float num8;
-				color11.a = (num8 = by2);
-				Color color12;
-				contrscr.spinsmalltxt.renderer.material.color = (color12 = color11);
+				int by = 1;
+				Color color8 = contrscr.buttautospin.renderer.material.color;
+				color8.a = by;
+				contrscr.buttautospin.renderer.material.color = color8;
+				int by2 = 1;
+				Color color11 = contrscr.spinsmalltxt.renderer.material.color;
+				color11.a = by2;
+				contrscr.spinsmalltxt.renderer.material.color = color11;
 				contrscr.audio.Play();
 				// The win message blinks three times: 0.75 s shown, 0.25 s blank, and so on. That
 				// is 2.75 s in total before the reveal starts, and the overlay stays opaque
@@ -918,24 +836,16 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				transitioncam.enabled = false;
@@ -984,25 +894,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				// The base camera is left as it was. The paytable is brought into view by moving
@@ -1012,14 +914,10 @@ public class transition : MonoBehaviour
 				transitioncam.enabled = true;
 				// Sets movedummy's x to 2700. pay_to_base1 sets it back to 1500, so the two values
 				// must change together.
-				int num5;
-				int by = (num5 = 2700);
-				Vector3 vector;
-				Vector3 position = (vector = contrscr.movedummy.transform.position);
-				float num6;
-				vector.x = (num6 = by);
-				Vector3 vector2;
-				contrscr.movedummy.transform.position = (vector2 = vector);
+				int by = 2700;
+				Vector3 position = contrscr.movedummy.transform.position;
+				position.x = by;
+				contrscr.movedummy.transform.position = position;
 				// The paytable plays gameoversnd instead of a loop.
 				contrscr.audio.clip = contrscr.gameoversnd;
 				contrscr.audio.Play();
@@ -1061,25 +959,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				contrscr.gameisover = true;
@@ -1121,37 +1011,25 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				featurecam.enabled = false;
 				initscript.basescreen = true;
-				int num5;
-				int by = (num5 = 1500);
-				Vector3 vector;
-				Vector3 position = (vector = contrscr.movedummy.transform.position);
-				float num6;
-				vector.x = (num6 = by);
-				Vector3 vector2;
-				contrscr.movedummy.transform.position = (vector2 = vector);
+				int by = 1500;
+				Vector3 position = contrscr.movedummy.transform.position;
+				position.x = by;
+				contrscr.movedummy.transform.position = position;
 				contrscr.audio.clip = initscript.baseloop;
 				contrscr.audio.Play();
 				this.StartCoroutine(pay_to_base2());
@@ -1192,25 +1070,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscr.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				contrscr.gameisover = false;
@@ -1258,42 +1128,26 @@ public class transition : MonoBehaviour
 		intransition = true;
 		transitioncam.enabled = true;
 		infotrans.text = loadingstrg;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
-				int num5;
-				int by = (num5 = 0);
-				Color color7;
-				Color color8 = (color7 = contrscrlvl07.buttautospin.renderer.material.color);
-				float num6;
-				color8.a = (num6 = by);
-				Color color9;
-				contrscrlvl07.buttautospin.renderer.material.color = (color9 = color8);
-				int num7;
-				int by2 = (num7 = 0);
-				Color color10;
-				Color color11 = (color10 = contrscrlvl07.spinsmalltxt.renderer.material.color);
-				float num8;
-				color11.a = (num8 = by2);
-				Color color12;
-				contrscrlvl07.spinsmalltxt.renderer.material.color = (color12 = color11);
+				int by = 0;
+				Color color8 = contrscrlvl07.buttautospin.renderer.material.color;
+				color8.a = by;
+				contrscrlvl07.buttautospin.renderer.material.color = color8;
+				int by2 = 0;
+				Color color11 = contrscrlvl07.spinsmalltxt.renderer.material.color;
+				color11.a = by2;
+				contrscrlvl07.spinsmalltxt.renderer.material.color = color11;
 				basecam.enabled = false;
 				featurecam.enabled = true;
 				transitioncam.enabled = true;
@@ -1334,25 +1188,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscrlvl07.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a <= 0f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				transitioncam.enabled = false;
@@ -1392,25 +1238,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscrlvl07.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a >= 1f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				basecam.enabled = true;
@@ -1461,25 +1299,17 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscrlvl07.musiccome());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		infotrans.text = loadingstrg;
 		while (!(transbg.renderer.material.color.a <= 0f))
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				init.helpaktiv = 0;
@@ -1525,14 +1355,10 @@ public class transition : MonoBehaviour
 		this.StartCoroutine(contrscrlvl07.musicgo());
 		intransition = true;
 		transitioncam.enabled = true;
-		int num;
-		int a = (num = 0);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 0;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		if (init.credit > tempcredit)
 		{
 			infotrans.text = youwinstrg + freegamewin.ToString() + atfreestrg;
@@ -1543,14 +1369,10 @@ public class transition : MonoBehaviour
 		}
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a + 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a + 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a <= 1f))
 			{
 				basecam.enabled = true;
@@ -1581,22 +1403,14 @@ public class transition : MonoBehaviour
 				// Uses textaktiv_play for the spin text on return, where the non-lvl07 path uses
 				// textaktiv_play_base.
 				contrscrlvl07.spintxt.renderer.material = textaktiv_play;
-				int num5;
-				int by = (num5 = 1);
-				Color color7;
-				Color color8 = (color7 = contrscrlvl07.buttautospin.renderer.material.color);
-				float num6;
-				color8.a = (num6 = by);
-				Color color9;
-				contrscrlvl07.buttautospin.renderer.material.color = (color9 = color8);
-				int num7;
-				int by2 = (num7 = 1);
-				Color color10;
-				Color color11 = (color10 = contrscrlvl07.spinsmalltxt.renderer.material.color);
-				float num8;
-				color11.a = (num8 = by2);
-				Color color12;
-				contrscrlvl07.spinsmalltxt.renderer.material.color = (color12 = color11);
+				int by = 1;
+				Color color8 = contrscrlvl07.buttautospin.renderer.material.color;
+				color8.a = by;
+				contrscrlvl07.buttautospin.renderer.material.color = color8;
+				int by2 = 1;
+				Color color11 = contrscrlvl07.spinsmalltxt.renderer.material.color;
+				color11.a = by2;
+				contrscrlvl07.spinsmalltxt.renderer.material.color = color11;
 				contrscrlvl07.audio.Play();
 				if (init.credit > tempcredit)
 				{
@@ -1654,24 +1468,16 @@ public class transition : MonoBehaviour
 		intransition = true;
 		transitioncam.enabled = true;
 		infotrans.text = loadingstrg;
-		int num;
-		int a = (num = 1);
-		Color color;
-		Color color2 = (color = transbg.renderer.material.color);
-		float num2;
-		color2.a = (num2 = a);
-		Color color3;
-		transbg.renderer.material.color = (color3 = color2);
+		int a = 1;
+		Color color2 = transbg.renderer.material.color;
+		color2.a = a;
+		transbg.renderer.material.color = color2;
 		while (true)
 		{
-			float y;
-			float num3 = (y = transbg.renderer.material.color.a - 0.05f);
-			Color color4;
-			Color color5 = (color4 = transbg.renderer.material.color);
-			float num4;
-			color5.a = (num4 = num3);
-			Color color6;
-			transbg.renderer.material.color = (color6 = color5);
+			float num3 = transbg.renderer.material.color.a - 0.05f;
+			Color color5 = transbg.renderer.material.color;
+			color5.a = num3;
+			transbg.renderer.material.color = color5;
 			if (!(transbg.renderer.material.color.a >= 0f))
 			{
 				transitioncam.enabled = false;
