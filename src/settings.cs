@@ -209,8 +209,7 @@ public class settings : MonoBehaviour
 					PlayerPrefs.SetString("playername", this.main.playername);
 					PlayerPrefs.Save();
 					this.butt_default = this.butthelpgo;
-					IEnumerator cgg = click_animate_button();
-					StartCoroutine(cgg);
+					StartCoroutine(click_animate_button());
 					// A changed language reloads the whole scene, so every text is rebuilt from
 					// the stored "language". If the language is unchanged, the panel just closes
 					// through settingsgo.
@@ -224,8 +223,7 @@ public class settings : MonoBehaviour
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_default = this.butt_lang_engl;
 					this.butt_lang_engl.renderer.material = this.aktivcheck;
-					IEnumerator cgg = click_animate_button();
-					StartCoroutine(cgg);
+					StartCoroutine(click_animate_button());
 					this.initscript.language_nr = 1;
 					this.butt_lang_germ.renderer.material = this.inaktivcheck;
 					this.headstrg = "Settings";
@@ -244,8 +242,7 @@ public class settings : MonoBehaviour
 					AudioSource.PlayClipAtPoint(this.buttpushsnd, Camera.main.transform.position, this.initscript.volume);
 					this.butt_lang_germ.renderer.material = this.aktivcheck;
 					this.butt_default = this.butt_lang_germ;
-					IEnumerator cgg = click_animate_button();
-					StartCoroutine(cgg);
+					StartCoroutine(click_animate_button());
 					this.headstrg = "Einstellungen";
 					this.musicstrg = "Musik";
 					this.playerheadstrg = "Spielername";
@@ -332,12 +329,10 @@ public class settings : MonoBehaviour
 		// restore it if the service rejects the new one.
 		if (PlayerPrefs.HasKey("identification"))
 			this.oldnamestrg = PlayerPrefs.GetString("identification");
-		IEnumerator cgg = settingsbuttons();
-		StartCoroutine(cgg);
+		StartCoroutine(settingsbuttons());
 		// Both coroutines start on every open. settingsbuttons ends by itself once helpaktiv drops
 		// to 0.
-		cgg = lightscr.every3rd();
-		StartCoroutine(cgg);
+		StartCoroutine(lightscr.every3rd());
 	}
 	
 	public virtual IEnumerator settingsgo()
@@ -408,8 +403,7 @@ public class settings : MonoBehaviour
 					// Waits one frame after the panel is hidden before the player data update
 					// starts.
 					yield return null;
-					IEnumerator cgg = this.initscript.inkrementplayer();
-					StartCoroutine(cgg);
+					StartCoroutine(this.initscript.inkrementplayer());
 				}
 			}
 		}
