@@ -283,8 +283,9 @@ public class walze3_lvl07 : MonoBehaviour
         w3p4.transform.Rotate(0, 0, -1);
         w3p5.transform.Rotate(0, 0, -1);
 
-        // With help closed, the reel holds for 0.25 s at the end of the wind-up. With help open,
-        // the polling coroutine starts and this spin carries on with the next lines.
+        // With help closed, the reel holds for 0.25 s at the end of the wind-up, then pausespinp02
+        // starts reel 4. With help open, the polling coroutine waits for help to close first, and
+        // this spin carries on with the next lines.
         if (init.helpaktiv == 0)
         {
             yield return new WaitForSeconds(0.25f);
