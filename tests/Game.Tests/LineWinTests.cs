@@ -215,6 +215,8 @@ public class LineWinTests
         {
             var i = Level(game, level);
             Stop(Scatters(reels, count));
+            // The check runs here without a spin, so the count is cleared as a spin's start clears it.
+            checkscatter_3reels.nrscatter = ap.nrscatter = 0;
             init.lastwin = 0;
             int credit = init.credit;
             MonoBehaviour scatter = reels == 3 ? Host.Script<checkscatter_3reels>() : Host.Script<ap>();
