@@ -151,10 +151,10 @@ public class gimmick11 : MonoBehaviour
 		object bundlegimm11 = null;
 		if (downloadisdoneval == 1) {
 
-						bundlegimm11 = downloadgimm11.assetBundle;
 						infogui.text = preparestrg;
 						init.helpaktiv = 1;
 						yield return downloadgimm11;				
+						bundlegimm11 = downloadgimm11.assetBundle;
 			
 						StartCoroutine(transcome());
 		
@@ -168,6 +168,12 @@ public class gimmick11 : MonoBehaviour
 						}
 
 						yield return downloadgimm11;
+						if (!string.IsNullOrEmpty (downloadgimm11.error)) {
+								infogui.text = levelrealnamestrg + downloaderrorstrg;
+								isloading = false;
+								StartCoroutine (infoaway ());
+								yield break;
+						}
 			
 						infogui.text = levelrealnamestrg + downloadedstrg;
 		

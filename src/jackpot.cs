@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Globalization;
 
 [System.Serializable]
 public class jackpot : MonoBehaviour
@@ -100,7 +101,7 @@ public class jackpot : MonoBehaviour
 		testarray = hslist.Split(',');
 		
 		
-			float jackpotval = float.Parse(testarray[1]);//jackpot
+			float jackpotval = float.Parse(testarray[1], CultureInfo.InvariantCulture);//jackpot
 			float roundjackpot = Mathf.Round( jackpotval * 100);
 			
 			initscript.jackpot = (int)roundjackpot;
@@ -156,10 +157,10 @@ public class jackpot : MonoBehaviour
 		hslist = hs_get.text;
 		testarray = hslist.Split(',');
 		
-			float jackpotval = float.Parse(testarray[1]); //Get Jackpotval
+			float jackpotval = float.Parse(testarray[1], CultureInfo.InvariantCulture); //Get Jackpotval
 			float newjackpot = jackpotval + init.jackpotwin / 1000; //add the player's share
 		
-		string submitjp_url = addjpurl + "jackpot=" + newjackpot + "&ident=" + ident;
+		string submitjp_url = addjpurl + "jackpot=" + newjackpot.ToString(CultureInfo.InvariantCulture) + "&ident=" + ident;
 		submitjp_url = submitjp_url.ToString();
 
 		WWW hs_post = new WWW(submitjp_url);
@@ -264,8 +265,8 @@ public class jackpot : MonoBehaviour
 		testarray = hslist.Split(',');
 		
 		
-			float jackpotval = float.Parse(testarray[1]);//jackpot
-			float roundjackpot = Mathf.Round( jackpotval * 100) / 100;
+			float jackpotval = float.Parse(testarray[1], CultureInfo.InvariantCulture);//jackpot
+			float roundjackpot = Mathf.Round( jackpotval * 100);
 			
 			if(initscript.jackpot >= roundjackpot){
 				yield break;
@@ -330,7 +331,7 @@ public class jackpot : MonoBehaviour
 		hslist = hs_get.text;
 		testarray = hslist.Split(',');
 		
-			float jackpotval = float.Parse(testarray[1]); //Get Jackpotval
+			float jackpotval = float.Parse(testarray[1], CultureInfo.InvariantCulture); //Get Jackpotval
 		
 	
 			init.credit = (int)(init.credit + Mathf.Round(jackpotval * 100)); //credit gets the pot value as the odometer shows it

@@ -276,13 +276,13 @@ public class mainmenuebuttlvl30 : MonoBehaviour
         {
           if (!needdownload)
           {
-            if (initscript.level >= lvlnr && lvlnr < initscript.actual_level_num - 10)
+            if (initscript.level + 20 >= lvlnr && lvlnr < initscript.actual_level_num - 10)
             {
               init.helpaktiv = 1;
               StartCoroutine(transcome());
             }
 
-            if (initscript.level < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num)
+            if (initscript.level + 20 < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num)
             {
               infogui.text = notavailablestrg;
               StartCoroutine(infoaway());

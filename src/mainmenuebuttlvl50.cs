@@ -282,12 +282,12 @@ public class mainmenuebuttlvl50 : MonoBehaviour
                     if (needdownload == false) { // no download!
                         // start new scene
                         // we want to the level
-                        if (initscript.level >= lvlnr && lvlnr < initscript.actual_level_num-10) {
+                        if (initscript.level+20 >= lvlnr && lvlnr < initscript.actual_level_num-10) {
                             init.helpaktiv = 1;
                             StartCoroutine(transcome());
                         }
                         // not yet
-                        if (initscript.level < lvlnr && lvlnr != initscript.actual_level_num-10 && lvlnr != initscript.actual_level_num) {
+                        if (initscript.level+20 < lvlnr && lvlnr != initscript.actual_level_num-10 && lvlnr != initscript.actual_level_num) {
                             infogui.text = notavailablestrg;
                             StartCoroutine(infoaway());
                         }

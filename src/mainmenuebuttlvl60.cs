@@ -273,12 +273,12 @@ public class mainmenuebuttlvl60 : MonoBehaviour {
 				AudioSource.PlayClipAtPoint(buttpushsnd, Camera.main.transform.position, initscript.volume);
 				if (needpay == false){
 					if (needdownload == false){
-						if (initscript.level >= lvlnr && lvlnr < initscript.actual_level_num - 10){
+						if (initscript.level + 20 >= lvlnr && lvlnr < initscript.actual_level_num - 10){
 							init.helpaktiv = 1;
 							StartCoroutine(transcome());
 						}
 					
-						if (initscript.level < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num){
+						if (initscript.level + 20 < lvlnr && lvlnr != initscript.actual_level_num - 10 && lvlnr != initscript.actual_level_num){
 							infogui.text = notavailablestrg;
 							StartCoroutine(infoaway());
 						}

@@ -224,4 +224,34 @@ public class JackpotTests : IClassFixture<ServerFixture>
             Assert.Equal(500040, GameControlTests.Odometer("jackpotodo"));
         }
     }
+
+    [Fact]
+    public void ServerJackpotIsReadInHundredthsWhereverTheDecimalComma()
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        using (var web = new System.Net.Http.HttpClient())
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = comma;
+                web.GetStringAsync(server.Address + "/jackpot/submit_jp_dt.php?jackpot=5000.5").Wait();
+                using (var game = GameControlTests.Level(2))
+                {
+                    Assert.Equal(500050, GameControlTests.Odometer("jackpotodo"));
+                    // Other players' shares raise the pot; the next read shows it.
+                    web.GetStringAsync(server.Address + "/jackpot/submit_jp_dt.php?jackpot=5001.25").Wait();
+                    var pot = Host.Script<jackpot>();
+                    pot.StartCoroutine(pot.getjp());
+                    game.Type("wait 3");
+                    Assert.Equal(500125, GameControlTests.Odometer("jackpotodo"));
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                web.GetStringAsync(server.Address + "/jackpot/submit_jp_dt.php?jackpot=5000").Wait();
+            }
+    }
 }

@@ -90,6 +90,23 @@ public class MenuTests
         });
     }
 
+    [Theory]
+    [InlineData(30)]
+    [InlineData(50)]
+    [InlineData(60)]
+    public void LevelWithoutDownloadOpensAsItsButtonShowsTwentyLevelsAhead(int lvlnr)
+    {
+        Play("level=" + (lvlnr - 5) + " maxlevel=80 gimmeast15=1", game =>
+        {
+            dynamic button = Host.Behaviours().Single(b => b.GetType().Name == "mainmenuebuttlvl" + lvlnr);
+            button.needdownload = false;
+            game.Type("wait 1");
+            Assert.Contains("material butt_trans,", Show(game, "level" + lvlnr + "_fg"));
+            var screen = game.Type("click level" + lvlnr, "wait 2");
+            Assert.Contains(screen, l => l.StartsWith("Level 'lvl" + lvlnr + "' (-1) couldn't be loaded"));
+        });
+    }
+
     [Fact]
     public void ComingSoonAndPollButtonsShowTheirTexts()
     {
@@ -114,6 +131,9 @@ public class MenuTests
             Assert.Equal(0, PlayerPrefs.GetInt("lvl30downloaded"));
             game.Type("wait 1.5", "click level40", "wait 0.1");
             Assert.Contains("text \"ERROR connecting!\"", Show(game, "infogui"));
+            game.Type("wait 1.5", "click level11", "wait 0.1");
+            Assert.Contains("text \"Level 11 error downloading\"", Show(game, "infogui"));
+            Assert.Equal(0, PlayerPrefs.GetInt("lvl11downloaded"));
         });
     }
 
